@@ -1,0 +1,9 @@
+namespace powercommandcloud_maui.Models
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class ChangeUnitModel
+    {
+    }
+}

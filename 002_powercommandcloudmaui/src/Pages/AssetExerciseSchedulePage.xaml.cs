@@ -1,0 +1,31 @@
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Shapes;
+using powercommandcloud_maui.Models;
+using powercommandcloud_maui.PageModels;
+
+namespace powercommandcloud_maui.Pages;
+
+public partial class AssetExerciseSchedulePage : ContentPage
+{
+	public AssetExerciseSchedulePage()
+	{
+		InitializeComponent();
+    }
+
+    /// <summary>
+    /// Referenced by name from the start-date picker's DateSelected in XAML; rename both together.
+    /// </summary>
+    private void DatePicker_DateSelected(object sender, DateChangedEventArgs e)
+    {
+        var vm = BindingContext as AssetExerciseSchedulePageModel;
+    }
+
+    /// <summary>
+    /// Referenced by name from the end-date picker in XAML.
+    /// </summary>
+    private void DatePicker_DateSelected_1(object sender, DateChangedEventArgs e)
+    {
+
+    }
+}

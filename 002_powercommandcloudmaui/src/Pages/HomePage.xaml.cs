@@ -1,0 +1,32 @@
+using powercommandcloud_maui.Constants;
+using powercommandcloud_maui.PageModels;
+using powercommandcloud_maui.Repositories;
+using Prisatix.MAUI.Features.Monitoring;
+
+namespace powercommandcloud_maui.Pages;
+
+public partial class HomePage : ContentPage
+{
+    private readonly ApplicationPreferences applicationPreferences;
+    private readonly IMonitoringService monitoringService;
+    /// <summary>
+    /// Null when the binding context is not a MenuPageModel.
+    /// </summary>
+    public MenuPageModel MenuPageM => BindingContext as MenuPageModel;
+
+    public HomePage()
+    {
+        InitializeComponent();
+    }
+
+    protected override void OnAppearing()
+    {
+        base.OnAppearing();
+    }
+
+    private void OnAccountSwitcherClicked(object sender, EventArgs e)
+    {
+        // Toggles a shared static flag, so every reader of MenuResources sees the change.
+        MenuResources.AccountToggleOpen = !MenuResources.AccountToggleOpen;
+    }
+}
