@@ -9,7 +9,6 @@ using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Misc.Constants;
 using powercommandcloud_maui.Misc.Enums;
 using powercommandcloud_maui.PageModels;
-using powercommandcloud_maui.Services.DataServices;
 using powercommandcloud_maui.Services.ServiceModels;
 using CommunityToolkit.Mvvm.Messaging;
 

@@ -32,17 +32,4 @@ namespace powercommandcloud_maui.AppLanguages
             return AppLangResource.ResourceManager.GetString(Text, ci);
         }
     }
-
-    /// <summary>
-    /// Members are listed out of order, so only the explicit numbers matter.
-    /// </summary>
-    public enum LanguagePreferenceType
-    {
-        English = 0, Bulgarian = 5, Czech = 7, Danish = 8, German = 12,Greek = 13, Spanish = 2, SpanishInSpain = 25,
-        Estonian = 10, Finnish = 11, French = 4, Croatian = 6, Hungarian = 14, Italian = 16,
-        Lithuanian = 18, Latvian = 17, Portuguese = 1, Chinese = 3, Dutch = 9, Irish = 15,
-        Maltese = 19, Polish = 20, PortugueseInPortugal = 21, Romanian = 22, Slovak = 23, Slovenian = 24,
-        Swedish = 26, Turkish = 27
-    }
-    
 }

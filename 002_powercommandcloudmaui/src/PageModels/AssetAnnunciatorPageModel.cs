@@ -4,16 +4,10 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using powercommandcloud_maui.Misc.Enums;
-using powercommandcloud_maui.Misc.ExtensionMethods;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.Services.AssetDetailServices;
 using powercommandcloud_maui.Services.ClientInfoServices;
-using powercommandcloud_maui.Services.DashBoardServices;
-using powercommandcloud_maui.Services.PermissionsServices;
-using powercommandcloud_maui.Utilities;
 using powercommandcloud_maui.Logging;
 using CommunityToolkit.Maui.Core;
-using powercommandcloud_maui.Repositories.AssetDetailRepository;
 using Controls.UserDialogs.Maui;
 using powercommandcloud_maui.AppLanguages;
 using System.Windows.Input;
@@ -421,7 +415,7 @@ namespace powercommandcloud_maui.PageModels
             }
             else if (item != null && item.name.Equals("ExtendedParallelingON", System.StringComparison.OrdinalIgnoreCase))
             {
-                asset.AnnunciatorStatusTitle = AppLangResource.ResourceManager.GetString("ExtendedParalllelingON", new CultureInfo(App.LanguagePreference));
+                asset.AnnunciatorStatusTitle = AppLangResource.ResourceManager.GetString("ExtendedParallelingON", new CultureInfo(App.LanguagePreference));
             }
             else if (item != null && item.name.Equals("BusUnderFreqOverload", System.StringComparison.OrdinalIgnoreCase))
             {

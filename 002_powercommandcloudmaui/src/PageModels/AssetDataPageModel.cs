@@ -5,13 +5,10 @@ using Controls.UserDialogs.Maui;
 using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Misc.Enums;
 using powercommandcloud_maui.Services.ClientInfoServices;
-using powercommandcloud_maui.Services.DialogServices;
 using System.Collections.ObjectModel;
 using System.Globalization;
-using powercommandcloud_maui.Services.PageService;
 using System.Windows.Input;
 using CommunityToolkit.Maui.Core;
-using powercommandcloud_maui.Misc.Helpers;
 
 namespace powercommandcloud_maui.PageModels
 {

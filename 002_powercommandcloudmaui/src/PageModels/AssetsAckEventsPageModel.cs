@@ -15,7 +15,7 @@ using CommunityToolkit.Maui.Core;
 using Controls.UserDialogs.Maui;
 using Microsoft.Maui.Controls;
 using static System.Net.Mime.MediaTypeNames;
-using static powercommandcloud_maui.Misc.Constants;
+using powercommandcloud_maui.Misc.Constants;
 
 namespace powercommandcloud_maui.PageModels
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Globalization;
 using System.Windows.Input;
 using powercommandcloud_maui.Services.ClientInfoServices;
-using powercommandcloud_maui.Services.ConnectivityServices;
 using Microsoft.Maui.Controls;
 using powercommandcloud_maui.AppLanguages;
 using powercommandcloud_maui.Logging;
@@ -12,7 +11,6 @@ using powercommandcloud_maui.Models;
 using System.Collections.ObjectModel;
 using Controls.UserDialogs.Maui;
 using System.Runtime.CompilerServices;
-using powercommandcloud_maui.ModelServices;
 using CommunityToolkit.Maui.Core;
 using AssetKind = powercommandcloud_maui.Misc.Enums.AssetKind;
 

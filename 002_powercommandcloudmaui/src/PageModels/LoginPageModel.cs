@@ -53,6 +53,8 @@ namespace powercommandcloud_maui.PageModels
 
         private readonly IClientInfoServices _clientInfoServices;
         private readonly IUserDialogs _userDialogs;
+        private readonly SalesForceAuthService _salesForceAuthService = new SalesForceAuthService();
+        private readonly ColaAuthService _colaAuthService = new ColaAuthService();
         private string _secondButtonName = string.Empty;
         private string _appVersion = string.Empty;
         private bool _appCurrentEnvironment;

@@ -9,7 +9,6 @@ using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc.Constants;
 using powercommandcloud_maui.Misc.Extensions;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.PageModelArguments;
 using powercommandcloud_maui.Services.ClientInfoServices;
 using CommunityToolkit.Maui.Core;
 using Controls.UserDialogs.Maui;

@@ -1,4 +1,3 @@
-using FreshTinyIoC;
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Color = Microsoft.Maui.Graphics.Color;
@@ -6,11 +5,7 @@ using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Models;
 using powercommandcloud_maui.Misc.Enums;
-using powercommandcloud_maui.Misc.Request;
-using powercommandcloud_maui.Resources.Values;
 using powercommandcloud_maui.Services.ClientInfoServices;
-using powercommandcloud_maui.Services.DeviceServices;
-using powercommandcloud_maui.Services.NotificationServices;
 using Controls.UserDialogs.Maui;
 using powercommandcloud_maui.PageModels.PopupPageModels;
 using Microsoft.Maui.Graphics;
@@ -1250,7 +1245,7 @@ namespace powercommandcloud_maui.PageModels
                             // be present when the list is non-empty, because FirstOrDefault
                             // followed by IsEnabled throws on a missing entry. If the list is null
                             // or empty, the values set above remain.
-                            var success = await _clientInfoServices.GetAvailableCommandsAsync(CurrentAssetModel.Id);
+                            success = await _clientInfoServices.GetAvailableCommandsAsync(CurrentAssetModel.Id);
 
                             //Check for enable/Disable User Standby Button
                             if (success != null && success.Count > 0)

@@ -4,10 +4,7 @@ using CommunityToolkit.Maui.Core;
 using Controls.UserDialogs.Maui;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc.Constants;
-using powercommandcloud_maui.Misc.Helpers.Interfaces;
 using powercommandcloud_maui.Services.ClientInfoServices;
-using powercommandcloud_maui.Services.ProfileServices;
-using powercommandcloud_maui.Services.ProfileServices.ServiceModel;
 using powercommandcloud_maui.Services.ServiceModels;
 using Prisatix.MAUI;
 

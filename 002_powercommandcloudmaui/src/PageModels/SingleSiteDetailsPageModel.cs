@@ -5,7 +5,6 @@ using CommunityToolkit.Maui.Core;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.Services.AppServices;
 using powercommandcloud_maui.Services.ClientInfoServices;
 using System.Collections.ObjectModel;
 using System.Linq;

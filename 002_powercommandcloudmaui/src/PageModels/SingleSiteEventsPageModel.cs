@@ -5,7 +5,6 @@ using System.Windows.Input;
 using CommunityToolkit.Maui.Core;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.Services.AppServices;
 using powercommandcloud_maui.Services.ClientInfoServices;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
@@ -13,7 +12,6 @@ using powercommandcloud_maui.Misc.Enums;
 using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Pages;
 using System.Threading.Tasks;
-using powercommandcloud_maui.PageModels.EventPages;
 using Controls.UserDialogs.Maui;
 
 namespace powercommandcloud_maui.PageModels

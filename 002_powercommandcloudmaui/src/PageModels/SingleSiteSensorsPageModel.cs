@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls;
 using System.Windows.Input;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.Services.AppServices;
 using powercommandcloud_maui.Services.ClientInfoServices;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Controls.UserDialogs.Maui;
 using powercommandcloud_maui.AppLanguages;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc.Enums;
-using powercommandcloud_maui.PageModels.Base;
 using powercommandcloud_maui.Services.ClientInfoServices;
 using CommunityToolkit.Maui.Core;
 

@@ -1,6 +1,5 @@
 using powercommandcloud_maui.Constants;
 using powercommandcloud_maui.PageModels;
-using powercommandcloud_maui.Repositories;
 using Prisatix.MAUI.Features.Monitoring;
 
 namespace powercommandcloud_maui.Pages;

@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls;
-using powercommandcloud_maui.ApplicationConstants;
 using powercommandcloud_maui.PageModels;
 using System;
 using System.Collections.Immutable;

@@ -44,5 +44,21 @@ namespace powercommandcloud_maui.Misc.Constants
         public static string Error = "Error";
 
         public static string OK = "OK";
+
+        /// <summary>
+        /// The redirect addresses and client ids the token requests send, per login type and
+        /// environment.
+        /// </summary>
+        public static string SalesForceRedirectUrlCallback = EnvironmentConstants.RedirectUrl;
+
+        public static string ColaRedirectUrlCallback = EnvironmentConstants.ColaRedirectUrl;
+
+        public static string QAEmailClientId = EnvironmentConstants.SFQAClientID;
+
+        public static string QAIamClientId = EnvironmentConstants.ColaQAClientID;
+
+        public static string ProductionEmailClientId = EnvironmentConstants.SFProdClientID;
+
+        public static string ProductionCompanyClientId = EnvironmentConstants.ColaProdClientID;
     }
 }

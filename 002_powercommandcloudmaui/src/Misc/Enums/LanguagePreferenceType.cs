@@ -1,8 +1,8 @@
 namespace powercommandcloud_maui.Misc.Enums
 {
     /// <summary>
-    /// Member names must match the LanguageCodeDictionary keys, and these numbers must match the
-    /// TranslateExtension enum, for a preference to find its culture.
+    /// Member names must match the LanguageCodeDictionary keys for a preference to find its
+    /// culture.
     /// </summary>
     public enum LanguagePreferenceType
     {

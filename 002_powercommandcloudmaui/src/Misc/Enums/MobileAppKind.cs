@@ -9,5 +9,6 @@ namespace powercommandcloud_maui.Misc.Enums
         Cirrus = 2,
         Android = 4,
         iOS = 8,
+        DistributorAndroid = 16,
     }
 }

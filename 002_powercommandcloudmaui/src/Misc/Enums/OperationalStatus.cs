@@ -10,5 +10,7 @@ namespace powercommandcloud_maui.Misc.Enums
         Warning = 1 << 1,
         Fault = 1 << 2,
         Normal = 1 << 3,
+        Inactive = 1 << 4,
+        NoData = 1 << 5,
     }
 }

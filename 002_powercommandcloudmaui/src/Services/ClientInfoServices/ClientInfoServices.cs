@@ -1,4 +1,3 @@
-using Prisatix.MAUI.Android;
 using Newtonsoft.Json;
 using System.Net;
 using System.Net.Http.Headers;
@@ -150,7 +149,7 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
         /// <summary>
         /// Returns null on a missing or non-JSON response, despite the non-nullable task type.
         /// </summary>
-        public async Task<AssetDetailModel>? GetSingleAssetAsync(Guid id)
+        public async Task<AssetDetailModel?> GetSingleAssetAsync(Guid id)
         {
             AssetDetailModel? assetDetailModel = null;
 
@@ -167,7 +166,7 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
             return assetDetailModel;
         }
 
-        public async Task<AccountDetailModel> GetManagingAccountAsync()
+        public async Task<AccountDetailModel?> GetManagingAccountAsync()
         {
             AccountDetailModel? accountDetailModel = null;
 

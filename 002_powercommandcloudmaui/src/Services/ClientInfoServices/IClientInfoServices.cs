@@ -1,7 +1,5 @@
 using powercommandcloud_maui.Misc.Enums;
 using powercommandcloud_maui.Models;
-using powercommandcloud_maui.Services.DataMarshalServices;
-using powercommandcloud_maui.Services.HttpClientServices;
 using powercommandcloud_maui.Services.ServiceModels;
 
 namespace powercommandcloud_maui.Services.ClientInfoServices
@@ -9,7 +7,7 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
     public interface IClientInfoServices
     {
         Task<List<SiteStatusInfoModel>> GetAllAsync();
-        Task<(ProfileInfoModel, string)> GetProfileAsync();
+        Task<(ProfileInfoModel? profile, string message)> GetProfileAsync();
         Task<List<AssetDetailModel>> GetAssetsAsync(Guid id);
         Task<List<EventDetailModel>> GetEventsAsync(Guid id, DateTime from);
         /// <summary>
@@ -40,7 +38,7 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
         /// <summary>
         /// Returns a result object rather than a bool, so a caller can inspect more than success.
         /// </summary>
-        Task<AssetExerciseScheduleResult> PutExerciseScheduleAsync(Guid id, AssetExerciseScheduleModel schedule);
+        Task<AssetExerciseScheduleResult?> PutExerciseScheduleAsync(Guid id, AssetExerciseScheduleModel schedule);
         Task<AssetExerciseScheduleModel?> GetExerciseScheduleAsync(Guid id);
     }
 }

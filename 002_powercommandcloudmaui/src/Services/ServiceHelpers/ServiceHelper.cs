@@ -9,7 +9,6 @@ using powercommandcloud_maui.Misc.Enums;
 using System.Diagnostics;
 using System.Net.Http.Headers;
 using System.Text;
-using Prisatix.MAUI.Native;
 using System.Web;
 using Prisatix.MAUI;
 using System.Security.Cryptography.X509Certificates;

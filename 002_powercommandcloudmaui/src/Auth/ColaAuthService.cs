@@ -5,7 +5,7 @@ using powercommandcloud_maui.Misc.Constants;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace powercommandcloud_maui.Auth.powercommandcloud_maui.Auth
+namespace powercommandcloud_maui.Auth
 {
     /// <summary>
     /// Same PKCE sign-in link as SalesForceAuthService, but with the Cola client id and redirect
