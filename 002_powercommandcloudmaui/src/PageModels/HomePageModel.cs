@@ -181,6 +181,8 @@ namespace powercommandcloud_maui.PageModels
                 Prisatix.MAUI.IRootAction action = Prisatix.MAUI.Agent.Instance.EnterAction("App Entered Home Page");
                 action.ReportValue("App Entered Home Page", "");
                 action.LeaveAction();
+
+                LoadData();
             }
             catch (Exception ex)
             {
@@ -217,8 +219,8 @@ namespace powercommandcloud_maui.PageModels
         public override void ReverseInit(object returnedData)
         {
             base.ReverseInit(returnedData);
-            // Returning from a pushed page runs Init again, which only reports the Prisatix
-            // action. It does not reload the data.
+            // Returning from a pushed page runs Init again, which reports the Prisatix action and
+            // reloads the data.
             Init(returnedData);
         }
 

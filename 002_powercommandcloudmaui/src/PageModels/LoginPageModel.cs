@@ -16,6 +16,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Messaging;
 
 namespace powercommandcloud_maui.PageModels
 {
@@ -71,6 +72,17 @@ namespace powercommandcloud_maui.PageModels
 
             EmailSignInCommand = new Command(async (obj) => await NavigateToLoginPage());
             ColaSignInCommand = App.environment == AppEnvironment.QA ? new Command(async (obj) => await NavigateToTorlalorLoginPage()) : new Command(async (obj) => await NavigateToTorlalorLoginPage());
+
+            // App.OnResume sends "LogOut" when the app comes back from the background: the stored
+            // tokens go and the user is back at this page.
+            WeakReferenceMessenger.Default.Register<AppMessage>(this, async (recipient, message) =>
+            {
+                if (message.Value == "LogOut")
+                {
+                    await RemovePreferences();
+                    await CoreMethods.PopToRoot(false);
+                }
+            });
         }
 
         public override void Init(object initData)
@@ -124,9 +136,7 @@ namespace powercommandcloud_maui.PageModels
                         // The id_token, not the access_token, is saved under the AccessToken key,
                         // so later readers of that key get the id_token.
                         Preferences.Set(AppConstants.AccessToken, getAccessTokenResult.id_token);
-                        // The login time uses a 12-hour "hh" clock with no AM/PM marker, so 1 PM
-                        // and 1 AM are both stored as 01.
-                        Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss"));
+                        Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
 
                         // Profile loading is queued on the main thread because it shows dialogs
                         // and pushes pages.
@@ -224,7 +234,7 @@ namespace powercommandcloud_maui.PageModels
                             Preferences.Remove(AppConstants.LoginTime);
 
                             Preferences.Set(AppConstants.AccessToken, getAccessTokenResult.id_token);
-                            Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss"));
+                            Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
 
                             GetSignedInProfile();
                         }
@@ -276,7 +286,7 @@ namespace powercommandcloud_maui.PageModels
                 // Unlike the refresh paths, this one also stores the refresh token, which is what
                 // lets later sign-ins skip the browser.
                 Preferences.Set(AppConstants.RefreshToken, getAccessTokenResult.refresh_token);
-                Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss"));
+                Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
                 GetSignedInProfile();
             }
 
@@ -297,7 +307,7 @@ namespace powercommandcloud_maui.PageModels
             try
             {
                 // The QA and production environments each have their own token endpoint.
-                var accessTokenUrl = App.environment == AppEnvironment.QA ? "https://da-pcc-auth-qa.auth.us-east-1.amazoncognito.com/oauth2/token" : "https://da-pcc-auth-production.auth.us-east-1.amazoncognito.com/oauth2/token";
+                var accessTokenUrl = App.environment == AppEnvironment.QA ? AuthQAConstants.TokenUrl : AuthProdConstants.TokenUrl;
 
                 var client = new HttpClient();
 
@@ -430,7 +440,7 @@ namespace powercommandcloud_maui.PageModels
                         }
                     }
 
-                    Preferences.Set("AndroidDeviceToken", token);
+                    Preferences.Set("AndroidPushToken", token);
 
                     // Registration happens on every successful sign-in, whether or not the token
                     // changed.

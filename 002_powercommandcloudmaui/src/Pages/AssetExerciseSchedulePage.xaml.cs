@@ -1,6 +1,8 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
+using powercommandcloud_maui.Misc;
 using powercommandcloud_maui.Models;
 using powercommandcloud_maui.PageModels;
 
@@ -11,6 +13,12 @@ public partial class AssetExerciseSchedulePage : ContentPage
 	public AssetExerciseSchedulePage()
 	{
 		InitializeComponent();
+		// The page model's date and time setters send these to turn the schedule button on and off.
+		WeakReferenceMessenger.Default.Register<AppMessage>(this, (recipient, message) =>
+		{
+			if (message.Value == "EnableButton" || message.Value == "DisableButton")
+				ScheduleButton.IsEnabled = message.Value == "EnableButton";
+		});
     }
 
     /// <summary>

@@ -468,9 +468,9 @@ namespace powercommandcloud_maui.Services.ServiceHelpers
                 {
                     var refreshAuthUrl = "";
                     if (App.environment == AppEnvironment.QA)
-                        refreshAuthUrl = "https://auth-qa.example/oauth2/token";
+                        refreshAuthUrl = AuthQAConstants.TokenUrl;
                     else
-                        refreshAuthUrl = "https://auth-production.example/oauth2/token";
+                        refreshAuthUrl = AuthProdConstants.TokenUrl;
                     var client = new HttpClient();
 
                     // The client id and redirect URI depend on both the login type (email login
@@ -505,6 +505,14 @@ namespace powercommandcloud_maui.Services.ServiceHelpers
                         TypeNameHandling = TypeNameHandling.None,
                         NullValueHandling = NullValueHandling.Ignore,
                     });
+
+                    // Stored as the sign-in refresh does: the id_token under AccessToken, and a new
+                    // login time, when the answer holds both tokens.
+                    if (authResponse != null && !string.IsNullOrEmpty(authResponse.access_token) && !string.IsNullOrEmpty(authResponse.id_token))
+                    {
+                        Preferences.Set(AppConstants.AccessToken, authResponse.id_token);
+                        Preferences.Set(AppConstants.LoginTime, DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
+                    }
                 }
                 catch (Exception e)
                 {
