@@ -37,6 +37,7 @@ public class AssetSourceStatusPageModel : BasePageModel
         : base(clientInfoServices, userDialogs, errorLogger, popupService)
     {
         SourceDataItemSource = new ObservableCollection<SourceDataModel>();
+        RefreshButtonCommand = new Command(RefreshScreen);
     }
 
     /// <summary>
