@@ -435,7 +435,7 @@ namespace powercommandcloud_maui.PageModels
             }
             else if (item != null && item.name.Equals("Source2Connected", System.StringComparison.OrdinalIgnoreCase))
             {
-                asset.AnnunciatorStatusTitle = AppLangResource.ResourceManager.GetString("Source1Connected", new CultureInfo(App.LanguagePreference));
+                asset.AnnunciatorStatusTitle = AppLangResource.ResourceManager.GetString("Source2Connected", new CultureInfo(App.LanguagePreference));
             }
             else
             {
