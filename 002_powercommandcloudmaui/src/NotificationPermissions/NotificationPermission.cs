@@ -8,6 +8,7 @@ namespace powercommandcloud_maui.NotificationPermissions
     /// </summary>
     public class NotificationPermission : Permissions.BasePlatformPermission
     {
+#if ANDROID
         public override (string androidPermission, bool isRuntime)[] RequiredPermissions
         {
             get
@@ -20,5 +21,12 @@ namespace powercommandcloud_maui.NotificationPermissions
                 return permissions.ToArray();
             }
         }
+#else
+        // MAUI's plain net10.0 build has no platform answer for a permission (it throws); a platform
+        // without a runtime notification permission answers Granted.
+        public override Task<PermissionStatus> CheckStatusAsync() => Task.FromResult(PermissionStatus.Granted);
+
+        public override Task<PermissionStatus> RequestAsync() => Task.FromResult(PermissionStatus.Granted);
+#endif
     }
 }
