@@ -162,7 +162,7 @@ namespace Prisatix.MAUI.Binding.Android {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_p0);
 			// A null Throwable is passed as a zero handle, which Java receives as null.
-			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p1).Handle);
 			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_dispatchApiError_Ljava_lang_String_Ljava_lang_Throwable_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -195,7 +195,7 @@ namespace Prisatix.MAUI.Binding.Android {
 			JValue* __args = stackalloc JValue [2];
 			// Unlike the string overloads, no local reference is created here, so nothing needs
 			// deleting after the call.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 			__args [1] = new JValue (p1);
 			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_dispatchInternalCrash_Ljava_lang_Throwable_J, __args);
 		}

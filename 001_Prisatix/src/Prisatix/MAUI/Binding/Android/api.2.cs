@@ -407,7 +407,7 @@ namespace Prisatix.MAUI.Binding.Android
 		/// Java-side construction is in progress and it is bound to this instance; returning early
 		/// then avoids creating a second Java object.
 		/// </summary>
-		public IAgentStateListenerImplementor (object sender)
+		public unsafe IAgentStateListenerImplementor (object sender)
 			: base (
 				global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{

@@ -169,12 +169,12 @@ namespace Prisatix.MAUI.Binding.Android.Conf
             var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The modifier may be null when Java passes null. It is forwarded unchanged to the
             // managed method.
-            var modifier = GetObject<Prisatix.MAUI.Binding.Android.Conf.IUserActionModifier> (native_modifier, JniHandleOwnership.DoNotTransfer);
+            var modifier = GetObject<Prisatix.MAUI.Binding.Android.IUserActionModifier> (native_modifier, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.ToLocalJniHandle (__this.WithAutoUserActionModifier (modifier));
         }
 
         [Register ("withAutoUserActionModifier", "(Lcom/prisatix/android/agent/UserActionModifier;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithAutoUserActionModifier_Lcom_prisatix_android_agent_UserActionModifier_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithAutoUserActionModifier (Prisatix.MAUI.Binding.Android.Conf.IUserActionModifier? modifier)
+        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithAutoUserActionModifier (Prisatix.MAUI.Binding.Android.IUserActionModifier? modifier)
         {
             try {
                 var __args = stackalloc JniArgumentValue [1];

@@ -175,7 +175,7 @@ namespace Prisatix.MAUI.Binding.Android.Data {
 			return cb_isActive;
 		}
 		
-		public virtual bool IsActive {
+		public virtual unsafe bool IsActive {
 			[global::Android.Runtime.Register ("isActive", "()Z", "GetIsActiveHandler")]
 			get {
 				const string __id = "isActive.()Z";
@@ -199,7 +199,7 @@ namespace Prisatix.MAUI.Binding.Android.Data {
 			return cb_isConfigurationApplied;
 		}
 		
-		public virtual bool IsConfigurationApplied {
+		public virtual unsafe bool IsConfigurationApplied {
 			[global::Android.Runtime.Register ("isConfigurationApplied", "()Z", "GetIsConfigurationAppliedHandler")]
 			get {
 				const string __id = "isConfigurationApplied.()Z";
@@ -223,7 +223,7 @@ namespace Prisatix.MAUI.Binding.Android.Data {
 			return cb_isSelfMonitoringLimitReached;
 		}
 		
-		public virtual bool IsSelfMonitoringLimitReached {
+		public virtual unsafe bool IsSelfMonitoringLimitReached {
 			[global::Android.Runtime.Register ("isSelfMonitoringLimitReached", "()Z", "GetIsSelfMonitoringLimitReachedHandler")]
 			get {
 				const string __id = "isSelfMonitoringLimitReached.()Z";

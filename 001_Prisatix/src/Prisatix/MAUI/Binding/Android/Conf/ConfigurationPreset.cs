@@ -1,0 +1,21 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Prisatix.MAUI.Binding.Android.Conf {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.prisatix.android.agent.conf']/class[@name='ConfigurationPreset']"
+	[global::Android.Runtime.Register ("com/prisatix/android/agent/conf/ConfigurationPreset", DoNotGenerateAcw=true)]
+	public sealed partial class ConfigurationPreset : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/prisatix/android/agent/conf/ConfigurationPreset", typeof (ConfigurationPreset));
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		internal ConfigurationPreset (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
