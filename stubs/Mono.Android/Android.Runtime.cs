@@ -65,6 +65,7 @@ namespace Android.Runtime
         public JValue (bool value) : this () { primitive = value ? 1 : 0; }
         public JValue (int value) : this () { primitive = value; }
         public JValue (long value) : this () { primitive = value; }
+        public JValue (double value) : this () { real = value; }
         public JValue (IntPtr value) : this () { reference = value; }
         public JValue (IJavaObject? value) : this () { reference = value == null ? IntPtr.Zero : value.Handle; }
 

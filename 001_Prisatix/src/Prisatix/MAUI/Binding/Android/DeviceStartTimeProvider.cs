@@ -87,7 +87,7 @@ namespace Prisatix.MAUI.Binding.Android
         {
             // DoNotTransfer is used because the reference is only borrowed for this call and
             // belongs to the JNI caller.
-            var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.DeviceStartTimeProvider>(jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+            var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.DeviceStartTimeProvider>(jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
             // Going through the virtual property lets a managed override answer calls made from
             // Java.
             return __this.DeviceStartTimeMillis;
@@ -116,7 +116,7 @@ namespace Prisatix.MAUI.Binding.Android
 
         private static long n_GetDeviceStartTimeNanos(nint jnienv, nint native__this)
         {
-            var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.DeviceStartTimeProvider>(jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+            var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.DeviceStartTimeProvider>(jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
             return __this.DeviceStartTimeNanos;
         }
 

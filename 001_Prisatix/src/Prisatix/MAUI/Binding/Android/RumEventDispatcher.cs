@@ -24,6 +24,6 @@ namespace Prisatix.MAUI.Binding.Android
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.prisatix.android.agent']/interface[@name='RumEventDispatcher']/method[@name='dispatchWebRequest' and count(parameter)=5 and parameter[1][@type='org.json.JSONObject'] and parameter[2][@type='long'] and parameter[3][@type='long'] and parameter[4][@type='com.prisatix.android.agent.metrics.SessionInformationMetrics'] and parameter[5][@type='boolean']]"
         [global::Android.Runtime.Register("dispatchWebRequest", "(Lorg/json/JSONObject;JJLcom/prisatix/android/agent/metrics/SessionInformationMetrics;Z)V", "GetDispatchWebRequest_Lorg_json_JSONObject_JJLcom_prisatix_android_agent_metrics_SessionInformationMetrics_ZHandler:Prisatix.MAUI.Binding.Android.IRumEventDispatcherInvoker, Prisatix.MAUI.Binding.Android")]
-        void DispatchWebRequest(global::Org.Json.JSONObject p0, long p1, long p2, Prisatix.MAUI.Binding.Android.Metrics.ISessionInformationMetrics p3, bool p4);
+        void DispatchWebRequest(global::Org.Json.JSONObject p0, long p1, long p2, global::Prisatix.MAUI.Binding.Android.Metrics.ISessionInformationMetrics p3, bool p4);
     }
 }

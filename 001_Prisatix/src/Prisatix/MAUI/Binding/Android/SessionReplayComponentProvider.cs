@@ -12,7 +12,7 @@ namespace Prisatix.MAUI.Binding.Android
     {
         // Metadata.xml XPath method reference: path="/api/package[@name='com.prisatix.android.agent']/interface[@name='SessionReplayComponentProvider']/method[@name='generateAgentStateListener' and count(parameter)=0]"
         [global::Android.Runtime.Register("generateAgentStateListener", "()Lcom/prisatix/android/agent/AgentStateListener;", "GetGenerateAgentStateListenerHandler:Prisatix.MAUI.Binding.Android.ISessionReplayComponentProviderInvoker, Prisatix.MAUI.Binding.Android")]
-        Prisatix.MAUI.Binding.Android.IAgentStateListener GenerateAgentStateListener();
+        global::Prisatix.MAUI.Binding.Android.IAgentStateListener GenerateAgentStateListener();
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.prisatix.android.agent']/interface[@name='SessionReplayComponentProvider']/method[@name='generateRageTapListener' and count(parameter)=0]"
         [global::Android.Runtime.Register("generateRageTapListener", "()Lcom/prisatix/android/ragetap/detection/RageTapListener;", "GetGenerateRageTapListenerHandler:Prisatix.MAUI.Binding.Android.ISessionReplayComponentProviderInvoker, Prisatix.MAUI.Binding.Android")]

@@ -140,7 +140,7 @@ public sealed class WebRequestUtils : global::Java.Lang.Object {
 			var __rm = _members.StaticMethods.InvokeObjectMethod ("removeUrlCredentials.(Ljava/lang/String;)Lcom/prisatix/android/agent/WebRequestUtils$FormattedUrl;", __args);
 			// The result is trusted to be non-null by the null-forgiving operator; ownership of
 			// the returned local reference moves to the wrapper.
-			return global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.WebRequestUtils.FormattedUrl> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.WebRequestUtils.FormattedUrl> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		} finally {
 			JNIEnv.DeleteLocalRef (native_urlString);
 		}

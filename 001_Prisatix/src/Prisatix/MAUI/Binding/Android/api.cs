@@ -372,7 +372,7 @@ namespace Prisatix.MAUI.Binding.Android {
 			// native__this belongs to the JNI caller for the duration of the callback, so it is
 			// not transferred. The ! relies on the runtime returning the peer for a live Java
 			// object.
-			var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.AppFgBgStateListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.AppFgBgStateListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 			// This is a virtual call, so it reaches the subclass override.
 			__this.OnBackground ();
 		}
@@ -397,7 +397,7 @@ namespace Prisatix.MAUI.Binding.Android {
 
 		static void n_OnForeground (IntPtr jnienv, IntPtr native__this)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.AppFgBgStateListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.AppFgBgStateListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 			__this.OnForeground ();
 		}
 #pragma warning restore CA1422
@@ -514,7 +514,7 @@ namespace Prisatix.MAUI.Binding.Android {
 			/// </summary>
 			static IntPtr n_GenerateUpdatableData_JILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, long sessionStartFromClusterTimeLine, int multiplicity, IntPtr native_srBasicParam)
 			{
-				var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.BasicSegment.UpdatableDataGenerator> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+				var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.BasicSegment.UpdatableDataGenerator> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 				// The argument reference belongs to the Java caller and must not be freed here.
 				var srBasicParam = global::Android.Runtime.JNIEnv.GetString (native_srBasicParam, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 				// The new local reference from NewString is returned to Java, which takes it over.
@@ -532,7 +532,7 @@ namespace Prisatix.MAUI.Binding.Android {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:Calling members annotated with 'RequiresUnreferencedCodeAttribute' may break functionality when trimming application code", Justification = "https://github.com/dotnet/android-libraries/issues/156")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("AOT", "IL3050:Calling members annotated with 'RequiresDynamicCodeAttribute' may break functionality when AOT compiling.", Justification = "https://github.com/dotnet/android-libraries/issues/156")]
 		[global::Android.Runtime.Register ("metrics")]
-		protected Prisatix.MAUI.Binding.Android.Metrics.AndroidMetrics? Metrics {
+		protected global::Prisatix.MAUI.Binding.Android.Metrics.AndroidMetrics? Metrics {
 			get {
 				// A field id is "name.typeDescriptor". It must match the Java field exactly, or
 				// the lookup fails at run time.
@@ -540,7 +540,7 @@ namespace Prisatix.MAUI.Binding.Android {
 				// Every get reads the Java field again. The returned wrapper is not cached in
 				// managed code.
 				var __v = _members.InstanceFields.GetObjectValue (__id, this);
-				return global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.Metrics.AndroidMetrics> (__v.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.Metrics.AndroidMetrics> (__v.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				const string __id = "metrics.Lcom/prisatix/android/agent/metrics/AndroidMetrics;";
@@ -707,8 +707,8 @@ namespace Prisatix.MAUI.Binding.Android {
 		/// </summary>
 		static IntPtr n_CreateEventData_Lcom_prisatix_android_agent_data_Session_ (IntPtr jnienv, IntPtr native__this, IntPtr native_session)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.BasicSegment> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-			var session = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.Data.Session> (native_session, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.BasicSegment> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+			var session = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.Data.Session> (native_session, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle returns a new local reference, or zero for a null result, and the
 			// Java caller takes it over.
 			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__this.CreateEventData (session));
@@ -745,7 +745,7 @@ namespace Prisatix.MAUI.Binding.Android {
 		/// </summary>
 		static void n_Update_Z (IntPtr jnienv, IntPtr native__this, bool updateAllValues)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Prisatix.MAUI.Binding.Android.BasicSegment> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.BasicSegment> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 			__this.Update (updateAllValues);
 		}
 #pragma warning restore CA1422

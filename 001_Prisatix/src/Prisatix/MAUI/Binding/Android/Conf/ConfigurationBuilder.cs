@@ -116,19 +116,19 @@ namespace Prisatix.MAUI.Binding.Android.Conf
             // Java still owns the incoming reference, so the peer is looked up without taking it
             // over. The null-forgiving operator assumes Java never calls back with a null
             // receiver.
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // Java expects a fresh local reference as its return value. Returning the peer's own
             // handle instead could let Java hold a reference the managed side later frees.
             return JNIEnv.ToLocalJniHandle (__this.BuildConfiguration ());
         }
 
         [Register ("buildConfiguration", "()Lcom/prisatix/android/agent/conf/Configuration;", "GetBuildConfigurationHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.Configuration BuildConfiguration ()
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.Configuration BuildConfiguration ()
         {
             // The local reference returned by the call is taken over here and released once the
             // peer is resolved. If Java returns null, the result is null despite the non-nullable
             // return type.
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.Configuration> (_members.InstanceMethods.InvokeVirtualObjectMethod ("buildConfiguration.()Lcom/prisatix/android/agent/conf/Configuration;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.Configuration> (_members.InstanceMethods.InvokeVirtualObjectMethod ("buildConfiguration.()Lcom/prisatix/android/agent/conf/Configuration;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withActivityMonitoring_Z;
@@ -141,19 +141,19 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithActivityMonitoring_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithActivityMonitoring (enabled));
         }
 
         [Register ("withActivityMonitoring", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithActivityMonitoring_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithActivityMonitoring (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithActivityMonitoring (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
             // The Java method returns a builder, so calls can be chained. Usually that is the same
             // Java object, in which case GetObject hands back the existing peer rather than a new
             // one.
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withActivityMonitoring.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withActivityMonitoring.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withAutoUserActionModifier_Lcom_prisatix_android_agent_UserActionModifier_;
@@ -166,15 +166,15 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithAutoUserActionModifier_Lcom_prisatix_android_agent_UserActionModifier_ (IntPtr jnienv, IntPtr native__this, IntPtr native_modifier)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The modifier may be null when Java passes null. It is forwarded unchanged to the
             // managed method.
-            var modifier = GetObject<Prisatix.MAUI.Binding.Android.IUserActionModifier> (native_modifier, JniHandleOwnership.DoNotTransfer);
+            var modifier = GetObject<global::Prisatix.MAUI.Binding.Android.IUserActionModifier> (native_modifier, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.ToLocalJniHandle (__this.WithAutoUserActionModifier (modifier));
         }
 
         [Register ("withAutoUserActionModifier", "(Lcom/prisatix/android/agent/UserActionModifier;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithAutoUserActionModifier_Lcom_prisatix_android_agent_UserActionModifier_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithAutoUserActionModifier (Prisatix.MAUI.Binding.Android.IUserActionModifier? modifier)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithAutoUserActionModifier (global::Prisatix.MAUI.Binding.Android.IUserActionModifier? modifier)
         {
             try {
                 var __args = stackalloc JniArgumentValue [1];
@@ -182,7 +182,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
                 // clearing a modifier set earlier, is decided by the Java side.
                 __args [0] = new JniArgumentValue ((((modifier) != null) ? ((global::Java.Lang.Object) modifier).Handle : IntPtr.Zero));
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withAutoUserActionModifier.(Lcom/prisatix/android/agent/UserActionModifier;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Keeps the managed listener peer alive until Java has received it. After that,
                 // Java's own reference keeps the Java object alive.
@@ -206,17 +206,17 @@ namespace Prisatix.MAUI.Binding.Android.Conf
         [Obsolete]
         static IntPtr n_WithCertificateValidation_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithCertificateValidation (enabled));
         }
 
         [Obsolete ("deprecated")]
         [Register ("withCertificateValidation", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithCertificateValidation_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCertificateValidation (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCertificateValidation (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withCertificateValidation.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withCertificateValidation.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withCommunicationProblemListener_Lcom_prisatix_android_agent_comm_CommunicationProblemListener_;
@@ -229,20 +229,20 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithCommunicationProblemListener_Lcom_prisatix_android_agent_comm_CommunicationProblemListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            var listener = GetObject<Prisatix.MAUI.Binding.Android.Comm.ICommunicationProblemListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var listener = GetObject<global::Prisatix.MAUI.Binding.Android.Comm.ICommunicationProblemListener> (native_listener, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.ToLocalJniHandle (__this.WithCommunicationProblemListener (listener));
         }
 
         [Register ("withCommunicationProblemListener", "(Lcom/prisatix/android/agent/comm/CommunicationProblemListener;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithCommunicationProblemListener_Lcom_prisatix_android_agent_comm_CommunicationProblemListener_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCommunicationProblemListener (Prisatix.MAUI.Binding.Android.Comm.ICommunicationProblemListener? listener)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCommunicationProblemListener (global::Prisatix.MAUI.Binding.Android.Comm.ICommunicationProblemListener? listener)
         {
             try {
                 var __args = stackalloc JniArgumentValue [1];
                 // Same null rule as the modifier: null is passed through as a Java null.
                 __args [0] = new JniArgumentValue ((((listener) != null) ? ((global::Java.Lang.Object) listener).Handle : IntPtr.Zero));
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withCommunicationProblemListener.(Lcom/prisatix/android/agent/comm/CommunicationProblemListener;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 GC.KeepAlive (listener);
             }
@@ -258,16 +258,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithCrashReporting_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithCrashReporting (enabled));
         }
 
         [Register ("withCrashReporting", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithCrashReporting_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCrashReporting (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithCrashReporting (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withCrashReporting.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withCrashReporting.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withDebugLogging_Z;
@@ -280,16 +280,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithDebugLogging_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithDebugLogging (enabled));
         }
 
         [Register ("withDebugLogging", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithDebugLogging_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithDebugLogging (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithDebugLogging (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withDebugLogging.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withDebugLogging.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withFileDomainCookies_Z;
@@ -302,16 +302,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithFileDomainCookies_Z (IntPtr jnienv, IntPtr native__this, bool fileDomainCookies)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithFileDomainCookies (fileDomainCookies));
         }
 
         [Register ("withFileDomainCookies", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithFileDomainCookies_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithFileDomainCookies (bool fileDomainCookies)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithFileDomainCookies (bool fileDomainCookies)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (fileDomainCookies);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withFileDomainCookies.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withFileDomainCookies.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withHybridMonitoring_Z;
@@ -324,16 +324,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithHybridMonitoring_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithHybridMonitoring (enabled));
         }
 
         [Register ("withHybridMonitoring", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithHybridMonitoring_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithHybridMonitoring (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithHybridMonitoring (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withHybridMonitoring.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withHybridMonitoring.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withKeyManagers_arrayLjavax_net_ssl_KeyManager_;
@@ -348,7 +348,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
         [Obsolete]
         static IntPtr n_WithKeyManagers_arrayLjavax_net_ssl_KeyManager_ (IntPtr jnienv, IntPtr native__this, IntPtr native_keyManagers)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The Java array is copied into a new managed array, so the override works on a copy.
             // A null Java array arrives as null and is passed on despite the non-null parameter
             // type.
@@ -363,7 +363,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         [Obsolete ("deprecated")]
         [Register ("withKeyManagers", "([Ljavax/net/ssl/KeyManager;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithKeyManagers_arrayLjavax_net_ssl_KeyManager_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithKeyManagers (Javax.Net.Ssl.IKeyManager[] keyManagers)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithKeyManagers (Javax.Net.Ssl.IKeyManager[] keyManagers)
         {
             // A managed array is copied into a new Java array for the call. Changes Java makes to
             // that array are not seen until the copy back in the finally.
@@ -372,7 +372,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
                 var __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue (native_keyManagers);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withKeyManagers.([Ljavax/net/ssl/KeyManager;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // A null array creates no Java array, so there is nothing to copy back or delete.
                 // Only the non-null case releases a local reference.
@@ -398,20 +398,20 @@ namespace Prisatix.MAUI.Binding.Android.Conf
         [Obsolete]
         static IntPtr n_WithKeyStore_Ljava_security_KeyStore_ (IntPtr jnienv, IntPtr native__this, IntPtr native_keyStore)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             var keyStore = GetObject<Java.Security.KeyStore> (native_keyStore, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.ToLocalJniHandle (__this.WithKeyStore (keyStore));
         }
 
         [Obsolete ("deprecated")]
         [Register ("withKeyStore", "(Ljava/security/KeyStore;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithKeyStore_Ljava_security_KeyStore_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithKeyStore (Java.Security.KeyStore? keyStore)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithKeyStore (Java.Security.KeyStore? keyStore)
         {
             try {
                 var __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue ((((keyStore) != null) ? ((global::Java.Lang.Object) keyStore).Handle : IntPtr.Zero));
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withKeyStore.(Ljava/security/KeyStore;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 GC.KeepAlive (keyStore);
             }
@@ -427,7 +427,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithMonitoredDomains_arrayLjava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_monitoredDomains)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // Domains from Java are turned into managed strings. A null Java array stays null.
             var monitoredDomains = (string[]?) JNIEnv.GetArray (native_monitoredDomains, JniHandleOwnership.DoNotTransfer, typeof (string));
             var __ret = JNIEnv.ToLocalJniHandle (__this.WithMonitoredDomains (monitoredDomains!));
@@ -439,7 +439,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
         }
 
         [Register ("withMonitoredDomains", "([Ljava/lang/String;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithMonitoredDomains_arrayLjava_lang_String_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithMonitoredDomains (params string[] monitoredDomains)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithMonitoredDomains (params string[] monitoredDomains)
         {
             // A new Java string array, with each element converted, is created for this call alone
             // and freed in the finally.
@@ -448,7 +448,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
                 var __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue (native_monitoredDomains);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withMonitoredDomains.([Ljava/lang/String;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // A null array sends a Java null. No local reference exists then, so nothing is
                 // freed.
@@ -470,7 +470,7 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithMonitoredHttpsDomains_arrayLjava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_monitoredHttpsDomains)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             var monitoredHttpsDomains = (string[]?) JNIEnv.GetArray (native_monitoredHttpsDomains, JniHandleOwnership.DoNotTransfer, typeof (string));
             var __ret = JNIEnv.ToLocalJniHandle (__this.WithMonitoredHttpsDomains (monitoredHttpsDomains!));
             if (monitoredHttpsDomains != null)
@@ -479,14 +479,14 @@ namespace Prisatix.MAUI.Binding.Android.Conf
         }
 
         [Register ("withMonitoredHttpsDomains", "([Ljava/lang/String;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithMonitoredHttpsDomains_arrayLjava_lang_String_Handler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithMonitoredHttpsDomains (params string[] monitoredHttpsDomains)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithMonitoredHttpsDomains (params string[] monitoredHttpsDomains)
         {
             var native_monitoredHttpsDomains = JNIEnv.NewArray (monitoredHttpsDomains);
             try {
                 var __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue (native_monitoredHttpsDomains);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("withMonitoredHttpsDomains.([Ljava/lang/String;)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args);
-                return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Copying back and then deleting, in that order, mirrors the plain domain list.
                 // The managed array reflects any Java-side edits.
@@ -508,16 +508,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithStartupLoadBalancing_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithStartupLoadBalancing (enabled));
         }
 
         [Register ("withStartupLoadBalancing", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithStartupLoadBalancing_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithStartupLoadBalancing (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithStartupLoadBalancing (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withStartupLoadBalancing.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withStartupLoadBalancing.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate? cb_withUserOptIn_Z;
@@ -530,16 +530,16 @@ namespace Prisatix.MAUI.Binding.Android.Conf
 
         static IntPtr n_WithUserOptIn_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
         {
-            var __this = GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.WithUserOptIn (enabled));
         }
 
         [Register ("withUserOptIn", "(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", "GetWithUserOptIn_ZHandler")]
-        public virtual unsafe Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithUserOptIn (bool enabled)
+        public virtual unsafe global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder WithUserOptIn (bool enabled)
         {
             var __args = stackalloc JniArgumentValue [1];
             __args [0] = new JniArgumentValue (enabled);
-            return GetObject<Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withUserOptIn.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
+            return GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationBuilder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("withUserOptIn.(Z)Lcom/prisatix/android/agent/conf/ConfigurationBuilder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
     }

@@ -6,6 +6,17 @@ namespace Prisatix.MAUI.Binding.Android.Conf {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.prisatix.android.agent.conf']/class[@name='ConfigurationPreset']"
 	[global::Android.Runtime.Register ("com/prisatix/android/agent/conf/ConfigurationPreset", DoNotGenerateAcw=true)]
 	public sealed partial class ConfigurationPreset : global::Java.Lang.Object {
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.prisatix.android.agent.conf']/class[@name='ConfigurationPreset']/field[@name='DEFAULT']"
+		[Register ("DEFAULT")]
+		public static global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationPreset? Default {
+			get {
+				const string __id = "DEFAULT.Lcom/prisatix/android/agent/conf/ConfigurationPreset;";
+
+				var __v = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Prisatix.MAUI.Binding.Android.Conf.ConfigurationPreset> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/prisatix/android/agent/conf/ConfigurationPreset", typeof (ConfigurationPreset));
 
 		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
