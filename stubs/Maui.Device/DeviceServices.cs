@@ -1,9 +1,10 @@
 // Stands in for the phone's platform services that MAUI's plain net10.0 build leaves unimplemented:
 // installs this folder's Preferences, AppInfo, dispatcher (and with it MainThread), Browser, Launcher,
-// Map, PhoneDialer and Email through MAUI's own internal SetDefault/SetCurrent members, and keeps what
-// the phone would open.
+// Map, PhoneDialer and Email through MAUI's own internal SetDefault/SetCurrent members, and the named
+// font sizes through DependencyService, and keeps what the phone would open.
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Storage;
@@ -54,6 +55,7 @@ public static class DeviceServices
             SetInternal(typeof(Map), "SetDefault", new DeviceMap());
             SetInternal(typeof(PhoneDialer), "SetDefault", new DevicePhoneDialer());
             SetInternal(typeof(Email), "SetDefault", new DeviceEmail());
+            DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new DeviceFontSizes());
         }
     }
 
