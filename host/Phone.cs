@@ -82,7 +82,8 @@ public sealed class Phone : IAsyncDisposable
 
     public bool Answer(bool accept) => DeviceDialogs.Answer(accept);
 
-    public void Back() => CurrentPage.SendBackButtonPressed();
+    /// <summary>The phone's back button: to the popup on top, else to the navigation.</summary>
+    public void Back() => (Window.Navigation.ModalStack.LastOrDefault() ?? Window.Page!).SendBackButtonPressed();
 
     /// <summary>The numbered things on the current page, in screen order.</summary>
     public IReadOnlyList<ScreenItem> Items()
@@ -141,10 +142,12 @@ public sealed class Phone : IAsyncDisposable
         return items[number - 1].Tap!();
     }
 
-    /// <summary>Taps the first item whose text contains the given text.</summary>
+    /// <summary>Taps the first item that shows exactly the given text, else the first that contains it.</summary>
     public Task Tap(string text)
     {
-        var item = Items().FirstOrDefault(i => i.Tap != null && i.Text.Contains(text, StringComparison.OrdinalIgnoreCase))
+        var tappable = Items().Where(i => i.Tap != null).ToList();
+        var item = tappable.FirstOrDefault(i => i.Text.Trim().EndsWith("] " + text, StringComparison.OrdinalIgnoreCase))
+            ?? tappable.FirstOrDefault(i => i.Text.Contains(text, StringComparison.OrdinalIgnoreCase))
             ?? throw new ArgumentException($"Nothing to tap that shows \"{text}\".");
         return item.Tap!();
     }

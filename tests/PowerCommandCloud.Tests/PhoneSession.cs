@@ -1,5 +1,6 @@
 using Android.Runtime;
 using Maui.Device;
+using powercommandcloud_maui.Pages;
 using PowerCommandCloud.Host;
 using Xunit;
 
@@ -24,9 +25,19 @@ static class PhoneSession
         var phone = await StartAsync();
         await phone.Tap("Sign In");
         await phone.Tap("Proceed");
+        await phone.Shows<SSOWebPage>();
         await phone.Open($"user={user}");
-        Assert.True(await Phone.WaitUntil(() => phone.CurrentPage.GetType().Name == "HomePage"), phone.Render());
+        await phone.Shows<HomePage>();
         await phone.Settle();
         return phone;
+    }
+
+    /// <summary>Waits for the page (or a popup's view) to be on top and returns it.</summary>
+    public static async Task<T> Shows<T>(this Phone phone) where T : Element
+    {
+        T? shown = null;
+        var found = await Phone.WaitUntil(() => (shown = phone.CurrentPage as T ?? (phone.CurrentPage as ContentPage)?.Content as T) != null);
+        Assert.True(found, $"Expected {typeof(T).Name}, found:\n{phone.Render()}");
+        return shown!;
     }
 }

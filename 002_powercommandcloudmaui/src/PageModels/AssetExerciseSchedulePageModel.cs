@@ -127,6 +127,17 @@ namespace powercommandcloud_maui.PageModels
             }
         }
 
+        private string _selectedArrowDay;
+        public string SelectedArrowDay
+        {
+            get => _selectedArrowDay;
+            set
+            {
+                _selectedArrowDay = value;
+                RaisePropertyChanged(nameof(SelectedArrowDay));
+            }
+        }
+
         private TimeSpan _arrowStartTime;
         public TimeSpan ArrowStartTime
         {

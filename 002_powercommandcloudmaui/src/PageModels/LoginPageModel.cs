@@ -42,6 +42,19 @@ namespace powercommandcloud_maui.PageModels
             }
         }
 
+        /// <summary>
+        /// Whether the e-mail sign-in button shows; it does unless something hides it.
+        /// </summary>
+        public bool IsEmailSignInVisible
+        {
+            get { return _isEmailSignInVisible; }
+            set
+            {
+                _isEmailSignInVisible = value;
+                RaisePropertyChanged(nameof(IsEmailSignInVisible));
+            }
+        }
+
         public string AppVersion
         {
             get { return _appVersion; }
@@ -59,6 +72,7 @@ namespace powercommandcloud_maui.PageModels
         private string _secondButtonName = string.Empty;
         private string _appVersion = string.Empty;
         private bool _appCurrentEnvironment;
+        private bool _isEmailSignInVisible = true;
         public ICommand EmailSignInCommand { get; }
         public ICommand ColaSignInCommand { get; }
 
