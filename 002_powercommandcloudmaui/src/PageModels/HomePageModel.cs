@@ -130,8 +130,8 @@ namespace powercommandcloud_maui.PageModels
             {
                 _selectedSite = value;
                 RaisePropertyChanged(nameof(SelectedSite));
-                // Any non-null assignment opens the details page. The value is never reset, so
-                // picking the same site again may not raise a new selection.
+                // Any non-null assignment opens the details page. The page clears the list's
+                // selection when it disappears, so picking the same site again opens it again.
                 if (SelectedSite != null)
                 {
                     NavigateToSingleSitePage(SelectedSite);

@@ -23,6 +23,13 @@ public partial class HomePage : ContentPage
         base.OnAppearing();
     }
 
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        // Cleared so tapping the same site again counts as a new selection.
+        AllSitesList.SelectedItem = null;
+    }
+
     private void OnAccountSwitcherClicked(object sender, EventArgs e)
     {
         // Toggles a shared static flag, so every reader of MenuResources sees the change.
