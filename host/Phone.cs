@@ -96,14 +96,17 @@ public sealed class Phone : IAsyncDisposable
         return items;
     }
 
-    /// <summary>The current page as text: title, numbered items, then what shows over it.</summary>
-    public string Render()
+    /// <summary>
+    /// The current page as text: title, numbered items, then what shows over it: the toasts and
+    /// opens since the last render that marked them shown.
+    /// </summary>
+    public string Render(bool markShown = false)
     {
         for (var attempt = 0; ; attempt++)
         {
             try
             {
-                return RenderOnce();
+                return RenderOnce(markShown);
             }
             catch (InvalidOperationException) when (attempt < 5)
             {
@@ -113,7 +116,7 @@ public sealed class Phone : IAsyncDisposable
         }
     }
 
-    string RenderOnce()
+    string RenderOnce(bool markShown)
     {
         var page = CurrentPage;
         var text = new StringBuilder();
@@ -124,11 +127,13 @@ public sealed class Phone : IAsyncDisposable
         if (Dialogs.IsLoading)
             text.AppendLine($"[loading] {Dialogs.LoadingText}");
         var toasts = Dialogs.Toasts;
-        for (; toastsShown < toasts.Count; toastsShown++)
-            text.AppendLine($"[toast] {toasts[toastsShown].Message}");
+        foreach (var toast in toasts.Skip(toastsShown))
+            text.AppendLine($"[toast] {toast.Message}");
         var opened = DeviceServices.Opened;
-        for (; opensShown < opened.Count; opensShown++)
-            text.AppendLine($"[the phone opens the {opened[opensShown].Kind}] {opened[opensShown].Target}");
+        foreach (var open in opened.Skip(opensShown))
+            text.AppendLine($"[the phone opens the {open.Kind}] {open.Target}");
+        if (markShown)
+            (toastsShown, opensShown) = (toasts.Count, opened.Count);
         if (DeviceDialogs.Current is DeviceDialog dialog)
             text.AppendLine($"[dialog] {dialog.Title}: {dialog.Message}  (yes = {dialog.Accept}{(dialog.Cancel == null ? "" : ", no = " + dialog.Cancel)})");
         return text.ToString();

@@ -16,7 +16,7 @@ internal static class Program
         await using var phone = await Phone.StartAsync(server, preferences);
         Console.WriteLine($"The app talks to {phone.ServerUrl}. {Help}");
         await phone.Settle();
-        Console.Write(phone.Render());
+        Console.Write(phone.Render(markShown: true));
 
         while (Console.ReadLine() is string line)
         {
@@ -69,7 +69,7 @@ internal static class Program
                 Console.WriteLine(ex.Message);
             }
             await phone.Settle();
-            Console.Write(phone.Render());
+            Console.Write(phone.Render(markShown: true));
         }
         return 0;
     }

@@ -124,8 +124,8 @@ public static class ServerHost
         api.MapGet("/Sites/GetEvents", (string? id, string? from) =>
             WithId(id, siteId => Found(store.SiteEvents(siteId, ParseFrom(from)), "Site not found.")));
 
-        api.MapGet("/Sites/GetSensorData", (string? id) =>
-            WithId(id, siteId => Found(store.Sensors(siteId), "Site not found.")));
+        api.MapGet("/Sites/GetSensorData", (HttpContext context, string? id) =>
+            WithId(id, siteId => Found(store.Sensors(siteId, Caller(context)), "Site not found.")));
 
         api.MapPost("/Sites/RegisterPush", (string? kind, string? handle) =>
         {

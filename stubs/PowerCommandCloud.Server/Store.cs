@@ -193,10 +193,27 @@ internal sealed class Store
             return FindSite(siteId) is { } site ? Json(site.Assets.Select(a => a.Detail)) : null;
     }
 
-    public string? Sensors(Guid siteId)
+    /// <summary>The site's readings, in the units the user's profile asks for (kept in imperial).</summary>
+    public string? Sensors(Guid siteId, User user)
     {
         lock (_gate)
-            return FindSite(siteId) is { } site ? Json(site.Sensors) : null;
+            return FindSite(siteId) is { } site ? Json(user.UseMetric == true ? site.Sensors.Select(Metric) : site.Sensors) : null;
+    }
+
+    static Sensor Metric(Sensor sensor)
+    {
+        if (!double.TryParse(sensor.Value, System.Globalization.CultureInfo.InvariantCulture, out var value))
+            return sensor;
+        (double Value, string Unit)? metric = sensor.Unit switch
+        {
+            "°F" => ((value - 32) * 5 / 9, "°C"),
+            "psi" => (value * 6.894757, "kPa"),
+            "gal" => (value * 3.785411, "L"),
+            _ => null,
+        };
+        return metric is { } m
+            ? new Sensor { Name = sensor.Name, FriendlyName = sensor.FriendlyName, Value = Math.Round(m.Value, 1).ToString(System.Globalization.CultureInfo.InvariantCulture), Unit = m.Unit }
+            : sensor;
     }
 
     public string? SiteEvents(Guid siteId, DateTimeOffset? from)

@@ -77,6 +77,9 @@ public class SettingsTests
         await phone.Shows<SettingsPage>();
         await Shows(phone, "Preferred Account Northwind Power Distribution");
         Assert.Equal(Guid.Parse(Northwind), (await ServiceProfile(phone)).SelectedAccount);
+        phone.Back();
+        await phone.Shows<HomePage>();
+        Assert.True(await Phone.WaitUntil(() => App.PreferredAccountName == "Northwind Power Distribution"));
     }
 
     [Fact]
@@ -107,6 +110,14 @@ public class SettingsTests
         await phone.Shows<SettingsPage>();
         await Shows(phone, "[tap] Unit of Measure Metric");
         Assert.True((await ServiceProfile(phone)).UseMetric);
+        phone.Back();
+        await phone.Shows<HomePage>();
+        await phone.Tap("All Sites");
+        await phone.Tap("Harbor View Main Campus");
+        await phone.Shows<SingleSiteDetailsPage>();
+        await Shows(phone, "[row] Sensors");
+        await phone.Tap("Sensors");
+        await Shows(phone, "Generator Room Temperature | 21.80 °C");
     }
 
     [Fact]

@@ -238,7 +238,7 @@ namespace powercommandcloud_maui.PageModels
                     else
                     {
                         // The loading overlay stays up through the refresh; GetSignedInProfile
-                        // hides it on success, and the catch below hides it on an exception.
+                        // hides it on success, the rejected branch and the catch below otherwise.
                         _userDialogs.ShowLoading(AppLangResource.ResourceManager.GetString("SigningIn", new System.Globalization.CultureInfo(App.LanguagePreference)), default(MaskType));
                         var getAccessTokenResult = await GenerateTokens("", _salesForceAuthService, refreshToken);
 
@@ -254,6 +254,7 @@ namespace powercommandcloud_maui.PageModels
                         }
                         else
                         {
+                            _userDialogs.HideHud();
                             Preferences.Remove(AppConstants.AccessToken);
                             Preferences.Remove(AppConstants.RefreshToken);
                             Preferences.Remove(AppConstants.LoginTime);

@@ -21,6 +21,13 @@ public partial class HomePage : ContentPage
     protected override void OnAppearing()
     {
         base.OnAppearing();
+        // The preferred-account page sets App.Reload when it saved a new account: the dashboard
+        // loads again for it.
+        if (App.Reload)
+        {
+            App.Reload = false;
+            (BindingContext as HomePageModel)?.LoadData();
+        }
     }
 
     protected override void OnDisappearing()
