@@ -284,8 +284,8 @@ public sealed class Phone : IAsyncDisposable
                 return;
             case SwipeView swipeView:
                 Collect(swipeView.Content, items);
-                foreach (var swipeItem in swipeView.LeftItems.Concat(swipeView.RightItems).OfType<SwipeItem>())
-                    items.Add(new ScreenItem($"[swipe] {swipeItem.Text}", () => Run(() => ((Microsoft.Maui.ISwipeItem)swipeItem).OnInvoked()), null));
+                foreach (var swipeItem in swipeView.LeftItems.Concat(swipeView.RightItems).OfType<Microsoft.Maui.ISwipeItem>())
+                    items.Add(new ScreenItem($"[swipe] {(swipeItem is SwipeItemView itemView ? string.Join(" ", Texts(itemView)) : ((SwipeItem)swipeItem).Text)}", () => Run(swipeItem.OnInvoked), null));
                 return;
         }
 
