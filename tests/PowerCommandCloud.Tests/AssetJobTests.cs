@@ -160,6 +160,13 @@ static class AssetSteps
     public static async Task<Phone> AssetAsync(string site, string asset)
     {
         var phone = await PhoneSession.SignedInAsync();
+        await phone.OpenAsset(site, asset);
+        return phone;
+    }
+
+    /// <summary>From the dashboard: all sites, the site, its assets, the asset.</summary>
+    public static async Task OpenAsset(this Phone phone, string site, string asset)
+    {
         await phone.Tap("All Sites");
         await phone.Settle();
         await phone.Tap(site);
@@ -175,7 +182,18 @@ static class AssetSteps
             await phone.Tap("Got It");
         await phone.Shows<SelectedAssetPage>();
         await phone.Settle();
-        return phone;
+    }
+
+    /// <summary>Back to the dashboard, a page at a time.</summary>
+    public static async Task BackHome(this Phone phone)
+    {
+        while (phone.CurrentPage is not HomePage)
+        {
+            var page = phone.CurrentPage;
+            phone.Back();
+            Assert.True(await Phone.WaitUntil(() => phone.CurrentPage != page), phone.Render());
+        }
+        await phone.Settle();
     }
 
     /// <summary>Opens a data page from the asset's data menu and returns its screen once it shows the rows (then goes back).</summary>
