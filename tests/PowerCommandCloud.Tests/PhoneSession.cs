@@ -23,13 +23,19 @@ static class PhoneSession
     public static async Task<Phone> SignedInAsync(string user = "dana")
     {
         var phone = await StartAsync();
+        await phone.SignInAsync(user);
+        await phone.Settle();
+        return phone;
+    }
+
+    /// <summary>From the login page with no stored tokens: e-mail sign-in through the web page to the dashboard.</summary>
+    public static async Task SignInAsync(this Phone phone, string user = "dana")
+    {
         await phone.Tap("Sign In");
         await phone.Tap("Proceed");
         await phone.Shows<SSOWebPage>();
         await phone.Open($"user={user}");
         await phone.Shows<HomePage>();
-        await phone.Settle();
-        return phone;
     }
 
     /// <summary>Waits for the page (or a popup's view) to be on top and returns it.</summary>

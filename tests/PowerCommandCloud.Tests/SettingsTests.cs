@@ -38,15 +38,6 @@ public class SettingsTests
         phone.Answer(accept);
     }
 
-    static async Task SignInAgain(Phone phone)
-    {
-        await phone.Tap("Sign In");
-        await phone.Tap("Proceed");
-        await phone.Shows<SSOWebPage>();
-        await phone.Open();
-        await phone.Shows<HomePage>();
-    }
-
     [Fact]
     public async Task The_settings_button_opens_settings_with_email_version_account_units_and_links()
     {
@@ -190,7 +181,7 @@ public class SettingsTests
             phone.Sleep();
             phone.Resume();
             await phone.Shows<LoginPage>();
-            await SignInAgain(phone);
+            await phone.SignInAsync();
             Assert.Equal("es", Preferences.Get(AppConstants.UserLanguage, ""));
             phone.Sleep();
             phone.Resume();
@@ -198,7 +189,7 @@ public class SettingsTests
             await phone.Shows<LoginPage>();
             Assert.Equal("es", App.LanguagePreference);
             // Only the neutral (English) texts exist; pages made now look them up in Spanish and get those.
-            await SignInAgain(phone);
+            await phone.SignInAsync();
             Assert.Contains("[button] Site Status", phone.Render());
         }
         finally

@@ -78,11 +78,7 @@ public class SignInTests
         await phone.Shows<LoginPage>();
         Assert.False(HasTokens);
 
-        await phone.Tap("Sign In");
-        await phone.Tap("Proceed");
-        await phone.Shows<SSOWebPage>();
-        await phone.Open();
-        await phone.Shows<HomePage>();
+        await phone.SignInAsync();
         phone.Sleep();
         phone.Resume();
         await phone.Shows<LoginPage>();
