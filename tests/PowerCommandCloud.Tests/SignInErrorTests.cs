@@ -51,6 +51,7 @@ public class SignInErrorTests
         await phone.Open("user=sam");
 
         await phone.Shows<SalesForceLoginErrorPopupPage>();
+        Assert.False(phone.Dialogs.IsLoading, phone.Render());
         Assert.False(Preferences.ContainsKey(AppConstants.AccessToken));
         Assert.False(Preferences.ContainsKey(AppConstants.RefreshToken));
     }

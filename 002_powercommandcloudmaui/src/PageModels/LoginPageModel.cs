@@ -486,6 +486,7 @@ namespace powercommandcloud_maui.PageModels
                 {
                     // Without application access the stored tokens are cleared, so a silent
                     // refresh cannot sign the same user in again.
+                    _userDialogs.HideHud();
                     Preferences.Remove(AppConstants.AccessToken);
                     Preferences.Remove(AppConstants.RefreshToken);
                     Preferences.Remove(AppConstants.LoginTime);
@@ -498,6 +499,7 @@ namespace powercommandcloud_maui.PageModels
             }
             catch (Exception ex)
             {
+                _userDialogs.HideHud();
                 await _userDialogs.AlertAsync($"Get Signed In Profile Failed. \n Message = {ex.Message} \n Stacktrace = {ex.StackTrace}", "Login Failed", "OK");
             }
         }
