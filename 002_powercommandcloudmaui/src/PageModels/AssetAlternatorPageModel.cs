@@ -109,6 +109,8 @@ namespace powercommandcloud_maui.PageModels
         /// </summary>
         async void RefreshScreen()
         {
+            if (CurrentAssetModel is null)
+                return;
             await GetAssetDetails(CurrentAssetModel.Id);
         }
         /// <summary>
