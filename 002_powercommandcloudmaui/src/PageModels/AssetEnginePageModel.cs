@@ -73,6 +73,8 @@ namespace powercommandcloud_maui.PageModels
         /// </summary>
         async void RefreshScreen()
         {
+            if (CurrentAssetModel == null)
+                return;
             await GetAssetDetails(CurrentAssetModel.Id);
         }
 
@@ -94,20 +96,18 @@ namespace powercommandcloud_maui.PageModels
                     EngineDataCollection.Clear();
                 }
                 // The asset is replaced by what the service returned, and that may be null. A
-                // later refresh then reads the Id from a null asset and throws outside any try
-                // block.
+                // later refresh then has no asset to reload and does nothing.
                 CurrentAssetModel = model;
                 if (model != null)
                 {
-                    // With no telemetry but an online status, execution falls through to the
-                    // property lookups below, which dereference the null telemetry and throw into
-                    // the catch.
+                    // With no telemetry, execution never reaches the property lookups below,
+                    // whatever the status.
                     if (model.LastTelemetry == null)
                     {
-                        // A unit with no telemetry that is offline or has the default status gets
-                        // placeholder rows only. The list still has all eight labels, so the page
-                        // layout stays the same.
-                        if (model.Status == Misc.Enums.OperationalStatus.Offline || model.Status == default)
+                        // A unit with no telemetry gets placeholder rows only, whatever its
+                        // status. The list still has all eight labels, so the page layout stays
+                        // the same.
+                        if (model.Status == Misc.Enums.OperationalStatus.Offline || model.Status == default || model.LastTelemetry == null)
                         {
                             EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("BatteryVoltage", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
                             EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("AverageEngineSpeed", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
