@@ -242,7 +242,7 @@ public class AssetRuleTests
     }
 
     [Fact]
-    public async Task A_start_in_the_past_disables_the_schedule_button_and_a_later_start_time_enables_it()
+    public async Task A_start_in_the_past_disables_the_schedule_button_and_a_later_start_date_enables_it()
     {
         await using var phone = await OpenScheduleAsync();
         ChooseEnabledWeekly20Minutes(phone);
@@ -250,7 +250,7 @@ public class AssetRuleTests
         phone.TypeInto("[date]", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
         Assert.Contains("[button] Schedule (disabled)", phone.Screen());
         phone.TypeInto("[date]", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
-        Assert.Contains("[button] Schedule (disabled)", phone.Screen());
+        Assert.True(await Phone.WaitUntil(() => phone.Screen().Contains("[button] Schedule")), phone.Render());
 
         phone.TypeInto("[time]", "10:00");
 

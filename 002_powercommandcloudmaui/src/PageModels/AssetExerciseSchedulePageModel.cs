@@ -352,6 +352,10 @@ namespace powercommandcloud_maui.PageModels
                         EndDatePickerEnabled = false;
                     }
 
+                    MainThread.BeginInvokeOnMainThread(() =>
+                    {
+                        WeakReferenceMessenger.Default.Send(new AppMessage("EnableButton"));
+                    });
                 }
             }
         }
@@ -368,8 +372,8 @@ namespace powercommandcloud_maui.PageModels
                       && !string.IsNullOrEmpty(DurationPickerSelected))
                 {
 
-                    // StartTime is the only setter that also sends "EnableButton", and only after
-                    // both checks pass. Changing a date alone never re-enables the button.
+                    // StartTime and StartDate are the setters that also send "EnableButton", and only
+                    // after their checks pass. Changing the end date alone never re-enables the button.
                     if (DateTime.Now > StartDate.Date.AddHours(StartTime.Hours).AddMinutes(StartTime.Minutes))
                     {
                         WeakReferenceMessenger.Default.Send(new AppMessage("DisableButton"));
