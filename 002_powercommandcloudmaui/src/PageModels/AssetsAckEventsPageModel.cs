@@ -97,12 +97,9 @@ namespace powercommandcloud_maui.PageModels
                         eventDetailModelNew.EventId = items.EventId;
                         eventDetailModelNew.Message = items.Message;
                         eventDetailModelNew.Severity = items.Severity;
-                        // The local time is formatted with the current culture's general pattern,
-                        // cut at the first '-' and parsed back. If the culture's date uses '-',
-                        // only the part before it is parsed, so the shown timestamp depends on the
-                        // device's culture settings.
-                        string[] newDateTimeSplit = items.Timestamp.ToLocalTime().ToString("G").Split('-');
-                        eventDetailModelNew.Timestamp = Convert.ToDateTime(newDateTimeSplit.FirstOrDefault());
+                        // The local time is formatted with the current culture's general pattern
+                        // and parsed back whole with the same culture.
+                        eventDetailModelNew.Timestamp = Convert.ToDateTime(items.Timestamp.ToLocalTime().ToString("G"));
                         eventDetailModelNew.SourceId = items.SourceId;
 
                         // Severities other than these three leave EventImage unset, so the row
