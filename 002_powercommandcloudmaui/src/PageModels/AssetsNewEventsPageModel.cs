@@ -147,10 +147,9 @@ namespace powercommandcloud_maui.PageModels
                         eventDetailModelNew.EventId = items.EventId;
                         eventDetailModelNew.Message = items.Message;
                         eventDetailModelNew.Severity = items.Severity;
-                        // Same culture-dependent round trip as the acknowledged list: anything
-                        // after the first '-' in the formatted text is lost.
-                        string[] newDateTimeSplit = items.Timestamp.ToLocalTime().ToString("G").Split('-');
-                        eventDetailModelNew.Timestamp = Convert.ToDateTime(newDateTimeSplit.FirstOrDefault());
+                        // The local time is formatted with the current culture's general pattern
+                        // and parsed back whole with the same culture.
+                        eventDetailModelNew.Timestamp = Convert.ToDateTime(items.Timestamp.ToLocalTime().ToString("G"));
                         eventDetailModelNew.SourceId = items.SourceId;
 
                         if (eventDetailModelNew.Severity == Enums.Severity.Information)
