@@ -126,11 +126,11 @@ namespace powercommandcloud_maui.PageModels
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("VoltageLL", new CultureInfo(App.LanguagePreference)),
-                            AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1L2Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                            AlternatorL1Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1L2Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                             ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1L2Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                            AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2L3Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty ? 
+                            AlternatorL2Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2L3Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty ? 
                             (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2L3Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                            AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3L1Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                            AlternatorL3Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3L1Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                             ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3L1Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString)
                         });
                     }
@@ -155,11 +155,11 @@ namespace powercommandcloud_maui.PageModels
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("VoltageLN", new CultureInfo(App.LanguagePreference)),
-                            AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                            AlternatorL1Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                             ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                            AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                            AlternatorL2Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                             ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                            AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                            AlternatorL3Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                             ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new CultureInfo(App.LanguagePreference))) : EmptyString)
                         });
                     }
@@ -187,11 +187,11 @@ namespace powercommandcloud_maui.PageModels
                             DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                             {
                                 AlternatorValue = AppLangResource.ResourceManager.GetString("Current", new CultureInfo(App.LanguagePreference)),
-                                AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                AlternatorL1Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                 ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L1Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                                AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                AlternatorL2Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                 ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L2Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new CultureInfo(App.LanguagePreference))) : EmptyString),
-                                AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                AlternatorL3Value = ((assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                 ? (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceA_L3Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new CultureInfo(App.LanguagePreference))) : EmptyString)
                             });
                         }
