@@ -119,13 +119,13 @@ namespace powercommandcloud_maui.PageModels
                                 DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                                 {
                                     AlternatorValue = AppLangResource.ResourceManager.GetString("VoltageLL", new System.Globalization.CultureInfo(App.LanguagePreference)),
-                                    AlternatorL1Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1L2Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1L2Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1L2Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString,
-                                    AlternatorL2Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2L3Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2L3Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2L3Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString,
-                                    AlternatorL3Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3L1Voltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3L1Voltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3L1Voltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString
                                 });
@@ -147,13 +147,13 @@ namespace powercommandcloud_maui.PageModels
                                 DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                                 {
                                     AlternatorValue = AppLangResource.ResourceManager.GetString("VoltageLN", new System.Globalization.CultureInfo(App.LanguagePreference)),
-                                    AlternatorL1Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString,
-                                    AlternatorL2Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString,
-                                    AlternatorL3Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3NVoltage", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                    AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3NVoltage", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3NVoltage", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("v", new System.Globalization.CultureInfo(App.LanguagePreference))
                                                     : EmptyString
                                 });
@@ -180,13 +180,13 @@ namespace powercommandcloud_maui.PageModels
                                     DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                                     {
                                         AlternatorValue = AppLangResource.ResourceManager.GetString("Current", new System.Globalization.CultureInfo(App.LanguagePreference)),
-                                        AlternatorL1Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                        AlternatorL1Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L1Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new System.Globalization.CultureInfo(App.LanguagePreference))
                                             : EmptyString,
-                                        AlternatorL2Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                        AlternatorL2Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L2Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new System.Globalization.CultureInfo(App.LanguagePreference))
                                             : EmptyString,
-                                        AlternatorL3Value = assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3Current", StringComparison.OrdinalIgnoreCase)).Value.ToString() != string.Empty
+                                        AlternatorL3Value = (assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3Current", StringComparison.OrdinalIgnoreCase))?.Value?.ToString() ?? string.Empty) != string.Empty
                                                     ? assetDetails.LastTelemetry.Properties.FirstOrDefault(s => s.Name.Equals("SourceB_L3Current", StringComparison.OrdinalIgnoreCase)).Value?.ToString() + AppLangResource.ResourceManager.GetString("a", new System.Globalization.CultureInfo(App.LanguagePreference))
                                             : EmptyString
                                     });
@@ -361,7 +361,7 @@ namespace powercommandcloud_maui.PageModels
 
                     // The MasterControl-only rows are gated the same way as in the populated
                     // branch, so the set of rows does not depend on whether telemetry arrived.
-                    if (assetDetails.Kind == AssetKind.MasterControl)
+                    if (assetDetails?.Kind == AssetKind.MasterControl)
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("Current", new System.Globalization.CultureInfo(App.LanguagePreference)),
@@ -378,7 +378,7 @@ namespace powercommandcloud_maui.PageModels
                         AlternatorL3Value = EmptyString
                     });
 
-                    if (assetDetails.Kind == AssetKind.MasterControl)
+                    if (assetDetails?.Kind == AssetKind.MasterControl)
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("TotalKva", new System.Globalization.CultureInfo(App.LanguagePreference)),
@@ -387,7 +387,7 @@ namespace powercommandcloud_maui.PageModels
                             AlternatorL3Value = EmptyString
                         });
 
-                    if (assetDetails.Kind == AssetKind.MasterControl)
+                    if (assetDetails?.Kind == AssetKind.MasterControl)
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("TotalkWa", new System.Globalization.CultureInfo(App.LanguagePreference)),
@@ -396,7 +396,7 @@ namespace powercommandcloud_maui.PageModels
                             AlternatorL3Value = EmptyString
                         });
 
-                    if (assetDetails.Kind == AssetKind.MasterControl)
+                    if (assetDetails?.Kind == AssetKind.MasterControl)
                         DMCSource1DataCollection.Add(new DataAlternatorItemDetailModel
                         {
                             AlternatorValue = AppLangResource.ResourceManager.GetString("TotalPowFactor", new System.Globalization.CultureInfo(App.LanguagePreference)),
