@@ -194,25 +194,33 @@ namespace powercommandcloud_maui.PageModels
 
         public async void LoadData()
         {
-            // Data is fetched only after the account check passes. Otherwise the user is sent to
-            // pick a preferred account before anything loads.
-            bool IsAccountSelected = await CheckforPreferredAccount();
-            if (IsAccountSelected)
+            try
             {
-                _userDialogs.ShowLoading(AppLanguages.AppLangResource.ResourceManager.GetString("LoadingSiteinformation", new System.Globalization.CultureInfo(App.LanguagePreference)));
-                var response = await _clientInfoServices.GetAllAsync();
-                GetSiteStatusInformation(response);
-                GetAllSiteStatusInformation(response);
-                // The time comes from DateTime.Now in the current culture, while the prefix text
-                // uses App.LanguagePreference.
-                LastRefreshTime = AppLanguages.AppLangResource.ResourceManager.GetString("Updated_at", new System.Globalization.CultureInfo(App.LanguagePreference)) + DateTime.Now.ToLongTimeString();
-                _userDialogs.HideHud();
-            }
-            else
-            {
-                await CoreMethods.DisplayAlert(AppLanguages.AppLangResource.ResourceManager.GetString("Error", new System.Globalization.CultureInfo(App.LanguagePreference)), AppLanguages.AppLangResource.ResourceManager.GetString("No_Preferred_Selected", new System.Globalization.CultureInfo(App.LanguagePreference)), AppLanguages.AppLangResource.ResourceManager.GetString("OK", new System.Globalization.CultureInfo(App.LanguagePreference)));
+                // Data is fetched only after the account check passes. Otherwise the user is sent to
+                // pick a preferred account before anything loads.
+                bool IsAccountSelected = await CheckforPreferredAccount();
+                if (IsAccountSelected)
+                {
+                    _userDialogs.ShowLoading(AppLanguages.AppLangResource.ResourceManager.GetString("LoadingSiteinformation", new System.Globalization.CultureInfo(App.LanguagePreference)));
+                    var response = await _clientInfoServices.GetAllAsync();
+                    GetSiteStatusInformation(response);
+                    GetAllSiteStatusInformation(response);
+                    // The time comes from DateTime.Now in the current culture, while the prefix text
+                    // uses App.LanguagePreference.
+                    LastRefreshTime = AppLanguages.AppLangResource.ResourceManager.GetString("Updated_at", new System.Globalization.CultureInfo(App.LanguagePreference)) + DateTime.Now.ToLongTimeString();
+                    _userDialogs.HideHud();
+                }
+                else
+                {
+                    await CoreMethods.DisplayAlert(AppLanguages.AppLangResource.ResourceManager.GetString("Error", new System.Globalization.CultureInfo(App.LanguagePreference)), AppLanguages.AppLangResource.ResourceManager.GetString("No_Preferred_Selected", new System.Globalization.CultureInfo(App.LanguagePreference)), AppLanguages.AppLangResource.ResourceManager.GetString("OK", new System.Globalization.CultureInfo(App.LanguagePreference)));
 
-                await CoreMethods.PushPageModel<PreferredAccountPageModel>(App.ProfileInfoModel,false,true);
+                    await CoreMethods.PushPageModel<PreferredAccountPageModel>(App.ProfileInfoModel,false,true);
+                }
+            }
+            catch (Exception ex)
+            {
+                _userDialogs.HideHud();
+                _errorLogger.LogErrorWithAlert("HomePage - LoadData", ex);
             }
         }
 
@@ -360,8 +368,8 @@ namespace powercommandcloud_maui.PageModels
             foreach (var site in response.SelectMany(x => x.Sites))
             {
                 AllSitesCollectionModel allSiteStatus = new AllSitesCollectionModel();
-                // First() throws if a site's AccountId has no match in App.Accounts. Inside
-                // RefreshScreen that is caught and logged, but LoadData has no catch.
+                // First() throws if a site's AccountId has no match in App.Accounts. Both
+                // RefreshScreen and LoadData catch and log that.
                 allSiteStatus.AccountName = App.Accounts.Where(x => x.Id == site.AccountId).First().Name;
                 allSiteStatus.AccountId = site.AccountId;
                 allSiteStatus.SiteId = site.Id;
