@@ -375,7 +375,7 @@ namespace powercommandcloud_maui.PageModels
                     {
                         if (string.IsNullOrEmpty(refreshToken))
                         {
-                            requestData = new StringContent($"grant_type=authorization_code&code={code}&redirect_uri={AppConstants.ColaRedirectUrlCallback}&code_verifier={colaAuthService.codeVerifier}&client_id={AppConstants.QAIamClientId}", Encoding.UTF8, "application/x-www-form-urlencoded");
+                            requestData = new StringContent($"grant_type=authorization_code&code={code}&redirect_uri={AppConstants.ColaRedirectUrlCallback}&code_verifier={colaAuthService.codeVerifier}&client_id={AppConstants.ProductionCompanyClientId}", Encoding.UTF8, "application/x-www-form-urlencoded");
                         }
                         else
                         {
@@ -495,6 +495,10 @@ namespace powercommandcloud_maui.PageModels
                     {
                         await _popupService.ShowPopupAsync<SalesForceLoginErrorPopupPageModel>();
                     });
+                }
+                else
+                {
+                    _userDialogs.HideHud();
                 }
             }
             catch (Exception ex)
