@@ -168,7 +168,7 @@ namespace powercommandcloud_maui.PageModels
                     // B selected give B, A, C.
                     PreferredAccountCollection = new ObservableCollection<AppAccountInfoModel>(items.OrderByDescending(item =>item.IsSelectedAcc));
                 }
-                else if (collection != null && collection.Any())
+                else if (collection != null && !secondCollection.Any())
                 {
                     var items = new List<AppAccountInfoModel>();
                     PreferredAccountWithOutChildCollectionVisible = true;
