@@ -59,7 +59,7 @@ public class AssetRuleTests
     }
 
     [Fact]
-    public async Task An_arrow_unit_starts_with_the_passcode_and_a_running_one_stops_without_it()
+    public async Task An_arrow_unit_starts_and_a_running_one_stops_each_with_the_passcode()
     {
         await using var phone = await AssetSteps.AssetAsync("Harbor View East Clinic", "East Clinic Standby Generator");
 
@@ -73,6 +73,9 @@ public class AssetRuleTests
         Assert.True(await Phone.WaitUntil(() => phone.Screen().Contains("[button] Stop Generator")), phone.Render());
 
         await phone.Tap("Stop Generator");
+        await phone.Shows<PasscodePopupPage>();
+        phone.TypeInto("[entry]", "1234");
+        await phone.Tap("Enter");
 
         Assert.True(await phone.Sent("StopGenset"), phone.Render());
         Assert.IsType<SelectedAssetPage>(phone.CurrentPage);

@@ -571,6 +571,8 @@ namespace powercommandcloud_maui.PageModels
                 }
                 else if (StartStopText.Equals("Stop Generator"))
                 {
+                    App.PopupMessage = $"{AppLangResource.ResourceManager.GetString("To_Send_a", new CultureInfo(App.LanguagePreference))}{AppLangResource.ResourceManager.GetString("Command_To", new CultureInfo(App.LanguagePreference))}{CurrentAssetModel.Name},{AppLangResource.ResourceManager.GetString("Enter_Passcode", new CultureInfo(App.LanguagePreference))}";
+                    if (!(bool)await _popupService.ShowPopupAsync<PasscodePopupPageModel>()) return;
                     _userDialogs.ShowLoading(AppLangResource.ResourceManager.GetString("SendingCommand", new CultureInfo(App.LanguagePreference)));
                     var command = await _clientInfoServices.GetAvailableCommandsAsync(CurrentAssetModel.Id);
                     //send command
@@ -706,7 +708,7 @@ namespace powercommandcloud_maui.PageModels
         /// A standby command is sent only when the "SetStandby" entry reports IsEnabled. With no
         /// telemetry, the check is skipped and the command is sent anyway. FirstOrDefault followed
         /// by IsEnabled requires a "SetStandby" entry to be present whenever the list is non-empty;
-        /// otherwise the exception is swallowed and the user sees nothing.
+        /// otherwise the exception is logged with a toast.
         /// </summary>
         public async void EnableStandBy(bool status)
         {
@@ -748,6 +750,7 @@ namespace powercommandcloud_maui.PageModels
             catch (Exception e)
             {
                 _userDialogs.HideHud();
+                _errorLogger.LogErrorWithToast("Unable to Send Commnad", e);
             }
         }
 
