@@ -383,9 +383,9 @@ namespace powercommandcloud_maui.PageModels
                                     // An arrow unit counts as on genset only when some powerSource
                                     // property has the string value "1". Any other value, or no
                                     // such property at all, shows utility power.
-                                    var isArrowConnected = asset.LastTelemetry.Properties
+                                    var isArrowConnected = asset.LastTelemetry?.Properties
                                         .Where(d => d.Name.Equals("powerSource", StringComparison.OrdinalIgnoreCase) && (string)d.Value == "1")
-                                        .Any();
+                                        .Any() == true;
 
                                     // These labels are fixed English strings, not resource
                                     // lookups, so they do not follow App.LanguagePreference.
@@ -401,9 +401,9 @@ namespace powercommandcloud_maui.PageModels
                                     asset.AssetFaultStatusLabel = AppLangResource.ResourceManager.GetString("gensetstatus_Fault", new System.Globalization.CultureInfo(App.LanguagePreference));
                                     asset.AssetFaultStatusImage = "faultshutdownicon.png";
 
-                                    var isArrowConnected = asset.LastTelemetry.Properties
+                                    var isArrowConnected = asset.LastTelemetry?.Properties
                                         .Where(d => d.Name.Equals("powerSource", StringComparison.OrdinalIgnoreCase) && (string)d.Value == "1")
-                                        .Any();
+                                        .Any() == true;
 
                                     asset.AssetRunningStatusLabel = isArrowConnected == false ? "Connected To: Utility Power" : "Connected To: Genset";
                                     asset.AssetRunningStatusImage = asset.AssetRunningStatusLabel.Equals("Connected To: Utility Power") ? "arrowutilityavailabletohomeicon.png" : "arrowgensetavailableasseticon.png";
@@ -422,9 +422,9 @@ namespace powercommandcloud_maui.PageModels
                                     asset.AssetFaultStatusLabel = AppLangResource.ResourceManager.GetString("Warning", new System.Globalization.CultureInfo(App.LanguagePreference));
                                     asset.AssetFaultStatusImage = "warningstatusicon.png";
 
-                                    var isArrowConnected = asset.LastTelemetry.Properties
+                                    var isArrowConnected = asset.LastTelemetry?.Properties
                                         .Where(d => d.Name.Equals("powerSource", StringComparison.OrdinalIgnoreCase) && (string)d.Value == "1")
-                                        .Any();
+                                        .Any() == true;
 
                                     asset.AssetRunningStatusLabel = isArrowConnected == false ? "Connected To: Utility Power" : "Connected To: Genset";
                                     asset.AssetRunningStatusImage = asset.AssetRunningStatusLabel.Equals("Connected To: Utility Power") ? "arrowutilityavailabletohomeicon.png" : "arrowgensetavailableasseticon.png";
