@@ -164,10 +164,10 @@ namespace powercommandcloud_maui.PageModels
                             }
                             else if (!string.IsNullOrEmpty(dictValue.Value))
                             {
-                                // TryParse uses the current culture, so "1.5" may fail or read
-                                // differently where comma is the decimal mark. Example: "12.345"
+                                // TryParse uses the invariant culture, because the service sends
+                                // dot-decimal values. Example: "12.345"
                                 // with unit "V" becomes "12.35 V".
-                                if (double.TryParse(dictValue.Value, out double numericValue))
+                                if (double.TryParse(dictValue.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue))
                                 {
                                     // Format to 2 decimal places
                                     string formattedNumericValue = numericValue.ToString("F2");
