@@ -89,11 +89,9 @@ namespace powercommandcloud_maui.PageModels
                         model.EventId = item.EventId;
                         model.Message = item.Message;
                         model.Severity = item.Severity;
-                        // The local time is formatted with the general "G" pattern and cut at the
-                        // first '-', so only the part before any dash is parsed back; the result
-                        // depends on the current culture's date format.
-                        var dateTimeString = item.Timestamp.ToLocalTime().ToString("G").Split('-');
-                        model.Timestamp = Convert.ToDateTime(dateTimeString.FirstOrDefault());
+                        // The local time is formatted with the current culture's general pattern
+                        // and parsed back whole with the same culture.
+                        model.Timestamp = Convert.ToDateTime(item.Timestamp.ToLocalTime().ToString("G"));
                         model.SourceId = item.SourceId;
 
                         // A severity other than these three leaves EventImage unset, so no icon is
