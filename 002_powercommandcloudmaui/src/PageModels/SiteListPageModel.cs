@@ -111,23 +111,34 @@ namespace powercommandcloud_maui.PageModels
             }
         }
         /// <summary>
-        /// Reads the status icon and label from Model rather than from its parameter; no try block
-        /// surrounds the service call, so a failure leaves the loading overlay up.
+        /// Reads the status icon and label from Model rather than from its parameter; a failure
+        /// hides the loading overlay.
         /// </summary>
         public async void LoadSites(SiteStatusCollectionModel model)
         {
-            SiteStatusIcon = Model.SiteStatusIcon;
-            SiteStatusLabel = Model.SiteStatusLabel;
-
-            userDialogs.ShowLoading(AppLangResource.ResourceManager.GetString("LoadingSites", new System.Globalization.CultureInfo(App.LanguagePreference)));
-
-            List<SiteStatusInfoModel> response = await _clientInfoServices.GetAllAsync();
-
-            // With a null response GetSiteAccounts is skipped, so HideHud is not reached and the
-            // overlay stays visible.
-            if (response != null)
+            try
             {
-                GetSiteAccounts(response);
+                SiteStatusIcon = Model.SiteStatusIcon;
+                SiteStatusLabel = Model.SiteStatusLabel;
+
+                userDialogs.ShowLoading(AppLangResource.ResourceManager.GetString("LoadingSites", new System.Globalization.CultureInfo(App.LanguagePreference)));
+
+                List<SiteStatusInfoModel> response = await _clientInfoServices.GetAllAsync();
+
+                // With a null response GetSiteAccounts is skipped and the overlay is hidden here.
+                if (response != null)
+                {
+                    GetSiteAccounts(response);
+                }
+                else
+                {
+                    userDialogs.HideHud();
+                }
+            }
+            catch (Exception ex)
+            {
+                userDialogs.HideHud();
+                Console.WriteLine(ex);
             }
         }
         public override void ReverseInit(object returnedData)
@@ -149,9 +160,14 @@ namespace powercommandcloud_maui.PageModels
                 {
                     GetSiteAccounts(response);
                 }
+                else
+                {
+                    userDialogs.HideHud();
+                }
             }
             catch (Exception ex)
             {
+                userDialogs.HideHud();
                 Console.WriteLine(ex);
             }
         }
