@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Reflection;
 using Maui.Device;
 using Microsoft.Maui.ApplicationModel;
@@ -70,6 +71,34 @@ public class SiteRuleTests
 
         Assert.Equal(new[] { "Generator set started remotely", "Transferred back to utility (source 1)", "Weak battery" }, newEvents);
         Assert.Equal(new[] { "Exercise run completed", "Source 1 voltage dipped below pickup", "Low coolant temperature" }, acknowledged);
+    }
+
+    [Fact]
+    public async Task Events_load_where_the_phones_dates_are_written_with_dashes()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("nl-NL");
+        try
+        {
+            await using var phone = await AtSiteAsync("Harbor View Main Campus");
+            await phone.Tap("Events");
+            await phone.Shows<SingleSiteEventsPage>();
+            await phone.Settle();
+            await phone.Tap("New (3)");
+            await phone.Shows<SiteNewEventsPage>();
+            Assert.True(await Phone.WaitUntil(() => Rows(phone).Count == 3), phone.Render());
+            phone.Back();
+            await phone.Shows<SingleSiteEventsPage>();
+            await phone.Settle();
+            await phone.Tap("Acknowledged (3)");
+            await phone.Shows<SiteAckEventsPage>();
+            Assert.True(await Phone.WaitUntil(() => Rows(phone).Count == 3), phone.Render());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = null;
+        }
     }
 
     [Fact]

@@ -150,12 +150,9 @@ namespace powercommandcloud_maui.PageModels
                         newEvents.EventId = singleEvent.EventId;
                         newEvents.Message = singleEvent.Message;
                         newEvents.Severity = singleEvent.Severity;
-                        // The local time is formatted with the current culture's "G" pattern and
-                        // cut at the first '-'. The first piece is parsed back into a DateTime. If
-                        // the pattern uses '-' as the date separator, only the part before the
-                        // first dash is kept.
-                        string[] parsedDate = singleEvent.Timestamp.ToLocalTime().ToString("G").Split('-');
-                        newEvents.Timestamp = Convert.ToDateTime(parsedDate.FirstOrDefault());
+                        // The local time is formatted with the current culture's general pattern
+                        // and parsed back whole with the same culture.
+                        newEvents.Timestamp = Convert.ToDateTime(singleEvent.Timestamp.ToLocalTime().ToString("G"));
                         newEvents.SourceId = singleEvent.SourceId;
                         // Any severity without a branch here leaves EventImage null.
                         if (newEvents.Severity == Enums.Severity.Information)
