@@ -51,18 +51,18 @@ namespace powercommandcloud_maui.PageModels
             , IPopupService popupService) : base(clientInfoServices, userDialogs, errorLogger, popupService)
         {
             AccountUOMCollection = new ObservableCollection<AppUOMModel>();
-            // UseMetric is nullable, and .Value throws if the profile has no value for it. The
+            // UseMetric is nullable; if the profile has no value for it, neither entry is marked. The
             // entry that matches the current setting gets the check mark image.
             AppUOMModel imperial = new AppUOMModel
             {
 
-                SelectedUOM = !App.ProfileInfoModel.UseMetric.Value ? "bluecheckmark.png" : String.Empty,
+                SelectedUOM = App.ProfileInfoModel.UseMetric == false ? "bluecheckmark.png" : String.Empty,
                 UOM = "Imperial"
             };
 
             AppUOMModel metric = new AppUOMModel
             {
-                SelectedUOM = App.ProfileInfoModel.UseMetric.Value ? "bluecheckmark.png" : String.Empty,
+                SelectedUOM = App.ProfileInfoModel.UseMetric == true ? "bluecheckmark.png" : String.Empty,
                 UOM = "Metric"
             };
 
