@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.Net;
 using System.Net.Http.Headers;
+using System.Globalization;
 using powercommandcloud_maui.Logging;
 using powercommandcloud_maui.Misc.Constants;
 using powercommandcloud_maui.Misc.Enums;
@@ -115,9 +116,9 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
             List<EventDetailModel>? eventDetailModel = null;
 
             string uri = App.appEnvironmenSettings.AwsApiRoot;
-            // The date is formatted by DateTime.ToString under the current culture before
-            // encoding, so the server sees culture-dependent text.
-            string endPoint = $"api/dashboard/v1/mobile/Assets/Events?id={EncodeParam(id)}&from={EncodeParam(from)}";
+            // The date is formatted by DateTime.ToString under the invariant culture before
+            // encoding, so the server sees the same text on every device.
+            string endPoint = $"api/dashboard/v1/mobile/Assets/Events?id={EncodeParam(id)}&from={EncodeParam(from.ToString(CultureInfo.InvariantCulture))}";
 
             var response = await _serviceHelper.GetDataAsync(uri, endPoint);
             if (response != null && JsonValidationHelper.IsValidJson(response))
@@ -134,7 +135,7 @@ namespace powercommandcloud_maui.Services.ClientInfoServices
             List<EventDetailModel>? eventDetailModel = null;
 
             string uri = App.appEnvironmenSettings.AwsApiRoot;
-            string endPoint = $"api/dashboard/v1/mobile/Sites/GetEvents?id={EncodeParam(id)}&from={EncodeParam(from)}";
+            string endPoint = $"api/dashboard/v1/mobile/Sites/GetEvents?id={EncodeParam(id)}&from={EncodeParam(from.ToString(CultureInfo.InvariantCulture))}";
 
             var response = await _serviceHelper.GetDataAsync(uri, endPoint);
             if (response != null && JsonValidationHelper.IsValidJson(response))
