@@ -160,10 +160,9 @@ namespace powercommandcloud_maui.PageModels
                 // values.
                 SelectedAccount = App.ProfileInfoModel.Accounts.Where(x => x.Id == App.ProfileInfoModel.SelectedAccount).FirstOrDefault().Name;
                 SelectedLanguage = App.ProfileInfoModel.Language.ToString();
-                // UseMetric is nullable; .Value throws when it has no value, which also ends in
-                // the catch. The label is read in App.LanguagePreference's culture, not the thread
-                // culture.
-                SelectedUOM = App.ProfileInfoModel.UseMetric.Value ? AppLanguages.AppLangResource.ResourceManager.GetString("UnitOfMeasure_Metric", new System.Globalization.CultureInfo(App.LanguagePreference)) : AppLanguages.AppLangResource.ResourceManager.GetString("UnitOfMeasure_Imperial", new System.Globalization.CultureInfo(App.LanguagePreference));
+                // UseMetric is nullable; a profile with no value for it shows imperial. The label
+                // is read in App.LanguagePreference's culture, not the thread culture.
+                SelectedUOM = App.ProfileInfoModel.UseMetric == true ? AppLanguages.AppLangResource.ResourceManager.GetString("UnitOfMeasure_Metric", new System.Globalization.CultureInfo(App.LanguagePreference)) : AppLanguages.AppLangResource.ResourceManager.GetString("UnitOfMeasure_Imperial", new System.Globalization.CultureInfo(App.LanguagePreference));
             }
             catch (Exception e)
             {
