@@ -23,7 +23,6 @@ namespace powercommandcloud_maui.PageModels
         // The page models name the same two services under these names too.
         protected IClientInfoServices clientInfoServices => _clientInfoServices;
         protected IClientInfoServices powerCommandCloudService => _clientInfoServices;
-        protected IClientInfoServices DataCollectorHub => _clientInfoServices;
         protected IClientInfoServices _assetServices => _clientInfoServices;
         protected IClientInfoServices AccountServices => _clientInfoServices;
         protected IClientInfoServices _profileServices => _clientInfoServices;

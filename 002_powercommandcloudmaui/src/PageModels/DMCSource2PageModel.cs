@@ -100,7 +100,7 @@ namespace powercommandcloud_maui.PageModels
                 // The old rows stay on screen until this await completes, and only then is the
                 // collection cleared. This keeps the list from going blank while the request is in
                 // flight.
-                var assetDetails = await DataCollectorHub.GetSingleAssetAsync(currentAssetModel.Id);
+                var assetDetails = await _clientInfoServices.GetSingleAssetAsync(currentAssetModel.Id);
                 // Clearing before adding is what keeps a refresh from appending a second copy of
                 // every row to the bound collection.
                 if(DMCSource1DataCollection.Count > 0)
