@@ -440,8 +440,7 @@ namespace powercommandcloud_maui.PageModels
                             }
 
                             //wait for a while
-                            var dels = Task.Delay(5000);
-                            await dels;
+                            await Task.Delay(5000);
 
                         }
                         else
@@ -470,8 +469,7 @@ namespace powercommandcloud_maui.PageModels
                             }
 
                             //wait for a while
-                            var dels = Task.Delay(5000);
-                            await dels;
+                            await Task.Delay(5000);
                         }
                         else
                         {
@@ -500,8 +498,7 @@ namespace powercommandcloud_maui.PageModels
                             }
 
                             //wait for a while
-                            var dels = Task.Delay(5000);
-                            await dels;
+                            await Task.Delay(5000);
                         }
                         else
                         {
@@ -529,8 +526,7 @@ namespace powercommandcloud_maui.PageModels
                             }
 
                             //wait for a while
-                            var dels = Task.Delay(5000);
-                            await dels;
+                            await Task.Delay(5000);
                         }
                         else
                         {
@@ -559,8 +555,7 @@ namespace powercommandcloud_maui.PageModels
                             }
 
                             //wait for a while
-                            var dels = Task.Delay(5000);
-                            await dels;
+                            await Task.Delay(5000);
                         }
                         else
                         {
@@ -588,8 +583,7 @@ namespace powercommandcloud_maui.PageModels
                         }
 
                         //wait for a while
-                        var dels = Task.Delay(5000);
-                        await dels;
+                        await Task.Delay(5000);
                     }
                     else
                     {
