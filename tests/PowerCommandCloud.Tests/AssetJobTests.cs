@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>Jobs 10 to 15: an asset's overview, commands, events, data, nameplate, maintenance and exercise schedule.</summary>
+/// <summary>An asset's overview, commands, events, data, nameplate, maintenance and exercise schedule.</summary>
 public class AssetJobTests
 {
     [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 namespace PowerCommandCloud.Tests;
 
 /// <summary>
-/// The rules jobs 10 to 15 rest on: which commands and buttons an asset's state allows, the passcode
+/// The rules the asset jobs rest on: which commands and buttons an asset's state allows, the passcode
 /// and confirmation checks, telemetry mapping and rounding, and the schedule's date checks.
 /// </summary>
 public class AssetRuleTests

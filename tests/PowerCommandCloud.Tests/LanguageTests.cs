@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>The rules job 21 rests on: a profile language's culture code, and the stored language read at start.</summary>
+/// <summary>The rules the language job rests on: a profile language's culture code, and the stored language read at start.</summary>
 public class LanguageTests
 {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>Job 24: what the app reports reaches the agent binding and the Android host's journal.</summary>
+/// <summary>What the app reports reaches the agent binding and the Android host's journal.</summary>
 public class MonitoringTests
 {
     /// <summary>An action entered with this name and left; a page entry also reports its name as a value.</summary>

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>Jobs 16 to 21: settings, preferred account, unit of measure, terms and privacy, contact, language.</summary>
+/// <summary>Settings, preferred account, unit of measure, terms and privacy, contact, language.</summary>
 public class SettingsTests
 {
     const string Northwind = "acc00000-0000-0000-0000-000000000001";

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>Jobs 1, 2, 3, 22, 23 and the push registration.</summary>
+/// <summary>Sign-in by e-mail, by company account and silently, log-out, token refresh and the push registration.</summary>
 public class SignInTests
 {
     static bool HasTokens => Preferences.ContainsKey(AppConstants.AccessToken) && Preferences.ContainsKey(AppConstants.RefreshToken);

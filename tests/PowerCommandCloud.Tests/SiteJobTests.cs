@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>Jobs 4 to 9: dashboard, sites by status, site details, site events, sensors, assets.</summary>
+/// <summary>Dashboard, sites by status, site details, site events, sensors, assets.</summary>
 public class SiteJobTests
 {
     /// <summary>The rows and group headers on screen, without their markers.</summary>

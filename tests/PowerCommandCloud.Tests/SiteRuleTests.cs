@@ -10,7 +10,7 @@ using static PowerCommandCloud.Tests.SiteJobTests;
 
 namespace PowerCommandCloud.Tests;
 
-/// <summary>The rules jobs 4 to 9 rest on: status counts, the preferred account, the site menu, the events window and split, sensors, the popup.</summary>
+/// <summary>The rules the site jobs rest on: status counts, the preferred account, the site menu, the events window and split, sensors, the popup.</summary>
 public class SiteRuleTests
 {
     [Fact]
