@@ -107,22 +107,19 @@ namespace powercommandcloud_maui.PageModels
                         // A unit with no telemetry gets placeholder rows only, whatever its
                         // status. The list still has all eight labels, so the page layout stays
                         // the same.
-                        if (model.Status == Misc.Enums.OperationalStatus.Offline || model.Status == default || model.LastTelemetry == null)
-                        {
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("BatteryVoltage", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("AverageEngineSpeed", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("CoolantTemperature", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("OilTemperature", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("OilPressure", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("FuelLevel", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("FuelRate", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("EngineRuntime", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
-                            LastRefreshTime = AppLangResource.ResourceManager.GetString("Updated_at", new CultureInfo(App.LanguagePreference)) + DateTime.Now.ToLongTimeString();
-                            // The loading indicator must be hidden before this early return,
-                            // because the hide at the end of the method is skipped.
-                            _userDialogs.HideHud();
-                            return;
-                        }
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("BatteryVoltage", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("AverageEngineSpeed", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("CoolantTemperature", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("OilTemperature", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("OilPressure", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("FuelLevel", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("FuelRate", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        EngineDataCollection.Add(new AssetDataEngineItemDetailModel() { AssetsName = AppLangResource.ResourceManager.GetString("EngineRuntime", new CultureInfo(App.LanguagePreference)), AssetsValue = EmptyString });
+                        LastRefreshTime = AppLangResource.ResourceManager.GetString("Updated_at", new CultureInfo(App.LanguagePreference)) + DateTime.Now.ToLongTimeString();
+                        // The loading indicator must be hidden before this early return,
+                        // because the hide at the end of the method is skipped.
+                        _userDialogs.HideHud();
+                        return;
                     }
                     // Unlike the other readings, the battery property name is looked up from the
                     // resources, so the wire name depends on the resource entry rather than a
