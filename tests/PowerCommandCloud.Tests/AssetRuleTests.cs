@@ -163,6 +163,18 @@ public class AssetRuleTests
     }
 
     [Fact]
+    public async Task A_pre_alarm_lights_its_own_lamp_and_not_the_shutdown_lamp_whose_name_it_contains()
+    {
+        await using var phone = await AssetSteps.AssetAsync("Northwind Distribution Warehouse", "Warehouse Generator");
+        await phone.Tap("Data");
+        await phone.Shows<AssetDataPage>();
+
+        // Lamps lit by the telemetry come first.
+        Assert.Equal(new[] { "[row] Not in Auto", "[row] Common Alarm", "[row] Low Oil Pressure", "[row] Pre-High Engine Temperature" },
+            (await phone.OpenData<AssetAnnunciatorPage>("Annunciator", 12)).Where(t => t.StartsWith("[row]")).Take(4));
+    }
+
+    [Fact]
     public async Task An_offline_generator_without_telemetry_shows_placeholders_and_no_schedule()
     {
         await using var phone = await AssetSteps.AssetAsync("Riverside Data Center", "Data Center Generator");

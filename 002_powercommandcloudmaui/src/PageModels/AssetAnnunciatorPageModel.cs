@@ -455,11 +455,11 @@ namespace powercommandcloud_maui.PageModels
             {
                 foreach (var item in result)
                 {
-                    // An item counts as active when its raw name appears, ignoring case, inside
-                    // any string value of the last telemetry. Because this is a substring test, a
-                    // name that is part of another active name also lights up. For example,
-                    // "LowCoolant" would match "LowCoolantLevel". Non-string values are ignored.
-                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && ((x.Value as string).IndexOf(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase) >= 0)))
+                    // An item counts as active when its raw name is, ignoring case, one of the
+                    // comma-separated entries of any string value of the last telemetry. A name
+                    // that is only part of another active name stays dim, so "HighEngineTemperature"
+                    // does not light for "PreHighEngineTemperature". Non-string values are ignored.
+                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && (x.Value as string).Split(',').Any(s => s.Trim().Equals(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase))))
                     {
                         item.LedColor = "grayannunciatorcircle.png";
                         item.Active = 0;
@@ -477,9 +477,9 @@ namespace powercommandcloud_maui.PageModels
             {
                 foreach (var item in result)
                 {
-                    // This uses the same substring activity test as generator sets, applied to the
+                    // This uses the same activity test as generator sets, applied to the
                     // master-control items.
-                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && ((x.Value as string).IndexOf(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase) >= 0)))
+                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && (x.Value as string).Split(',').Any(s => s.Trim().Equals(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase))))
                     {
                         item.LedColor = "grayannunciatorcircle.png";
                         item.Active = 0;
@@ -498,9 +498,9 @@ namespace powercommandcloud_maui.PageModels
             {
                 foreach (var item in result)
                 {
-                    // This uses the same substring activity test, which for transfer switches also
+                    // This uses the same activity test, which for transfer switches also
                     // covers the SourceStatus points.
-                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && ((x.Value as string).IndexOf(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase) >= 0)))
+                    if (!details.LastTelemetry.Properties.Any(x => x.Value != null && x.Value is string && (x.Value as string).Split(',').Any(s => s.Trim().Equals(item.AnnunciatorStatus, System.StringComparison.OrdinalIgnoreCase))))
                     {
                         item.LedColor = "grayannunciatorcircle.png";
                         item.Active = 0;
