@@ -132,6 +132,18 @@ public class SiteRuleTests
     }
 
     [Fact]
+    public async Task A_transfer_switch_on_source_2_with_both_sources_available_says_both_are_available()
+    {
+        await using var phone = await AtSiteAsync("North Depot Paralleling Plant");
+
+        await phone.Tap("Assets");
+
+        await phone.Shows<SingleSiteAssetPage>();
+        await phone.Settle();
+        Assert.Contains("Depot Transfer Switch | Source 2 connected. Both sources available. | No Fault", Rows(phone));
+    }
+
+    [Fact]
     public async Task After_the_first_launch_an_asset_opens_without_the_notifications_popup()
     {
         await using var server = await ServerHost.StartAsync();

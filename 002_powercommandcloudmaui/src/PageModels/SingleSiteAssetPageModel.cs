@@ -591,7 +591,7 @@ namespace powercommandcloud_maui.PageModels
                     Source1Connected =  0,
                     Source2Connected =  1,
                     TransferSwitchControlState = "s2connectedallavailableicon.png",
-                    TransferSwitchStatusText = AppLangResource.ResourceManager.GetString("S2connectedNoneAvailableText", new System.Globalization.CultureInfo(App.LanguagePreference))
+                    TransferSwitchStatusText = AppLangResource.ResourceManager.GetString("S2CconnectedAllavailableText", new System.Globalization.CultureInfo(App.LanguagePreference))
                 },
                 new TransferSwitchControlStateModel
                 {
