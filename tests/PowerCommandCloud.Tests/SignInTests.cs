@@ -1,3 +1,4 @@
+using System.Globalization;
 using Android.Runtime;
 using Maui.Device;
 using Microsoft.Extensions.DependencyInjection;
@@ -98,6 +99,31 @@ public class SignInTests
         Assert.NotEqual(oldToken, Preferences.Get(AppConstants.AccessToken, ""));
         Assert.True(DateTime.Now - DateTime.Parse(Preferences.Get(AppConstants.LoginTime, "")) < TimeSpan.FromMinutes(5));
         Assert.DoesNotContain(phone.Dialogs.Toasts, t => t.Message == "Error During Fetching Data");
+    }
+
+    [Fact]
+    public async Task Where_the_phone_writes_the_day_before_the_month_a_call_refreshes_only_an_hour_after_sign_in()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+        try
+        {
+            await using var phone = await PhoneSession.SignedInAsync();
+            var signedInToken = Preferences.Get(AppConstants.AccessToken, "");
+            await phone.Tap("refreshicon.png");
+            await phone.Settle();
+            Assert.Equal(signedInToken, Preferences.Get(AppConstants.AccessToken, ""));
+
+            Preferences.Set(AppConstants.LoginTime, DateTime.Now.AddHours(-2).ToString("MM/dd/yyyy HH:mm:ss"));
+            await phone.Tap("refreshicon.png");
+            await phone.Settle();
+            Assert.NotEqual(signedInToken, Preferences.Get(AppConstants.AccessToken, ""));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = null;
+        }
     }
 
     [Fact]

@@ -435,13 +435,14 @@ namespace powercommandcloud_maui.Services.ServiceHelpers
 #pragma warning disable CA1822 // Mark members as static
         /// <summary>
         /// A token counts as active for 60 minutes after the stored LoginTime, in local time. For
-        /// example, a login at 09:15 is active until 10:15. An empty or unparseable LoginTime
-        /// leaves result at DateTime.MinValue, so the check fails and a refresh is attempted.
+        /// example, a login at 09:15 is active until 10:15. The time is read in the format it is
+        /// written in, so the phone's day and month order cannot swap them. An empty or unparseable
+        /// LoginTime leaves result at DateTime.MinValue, so the check fails and a refresh is attempted.
         /// </summary>
         public static bool IsAuthenticationTokenActive()
         {
             string loginTime = Preferences.Get("LoginTime", "");
-            DateTime.TryParse(loginTime, out var result);
+            DateTime.TryParseExact(loginTime, "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out var result);
             if (result.AddMinutes(60) > DateTime.Now)
                 return true;
 
